@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Mvc;
+using Resources;
+using System.IO;
+
+
+namespace DorvaLin.Areas.api.Controllers
+{
+    public class configurationController : Controller
+    {
+        //
+        // GET: /api/configuration/
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult load()
+        {
+            Cyronex.Entity.ConfigEntity jcategory = new Cyronex.Entity.ConfigEntity();
+            List<Cyronex.Entity.ConfigDataEntity> items = Cyronex.BLL.ConfigurationBLL.Load(jcategory);
+
+            return Json(new
+            {
+                items = items,
+
+
+            });
+        }
+
+
+
+        public ActionResult load_settings()
+        {
+            Cyronex.Entity.ConfigEntity jcategory = new Cyronex.Entity.ConfigEntity();
+            jcategory.type = 2;
+            List<Cyronex.Entity.ConfigDataEntity> items = Cyronex.BLL.ConfigurationBLL.Load(jcategory);
+
+            return Json(new
+            {
+                items = items,
+
+            });
+        }
+
+
+          public ActionResult proc()
+          {
+              string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
+              if (inputString == "")
+              {
+                  return Json(new
+                   {
+                       status = "Error",
+                       message = "Invalid input sent"
+                   });
+              }
+
+              List<Cyronex.Entity.ConfigDataEntity> items = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Cyronex.Entity.ConfigDataEntity>>(inputString);
+              foreach (var item in items)
+              {
+                  if (item.value == null) item.value = "";
+           
+                  Cyronex.BLL.ConfigurationBLL.Update_Value(item.id, item.value);
+
+              
+              }
+
+              return Json(new
+               {
+                   status = 200
+
+               });
+          }
+
+    }
+}
