@@ -4,8 +4,6 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Security;
 using System.Data.Entity;
-using SimpleCrypto;
-using Cyronex.Framework;
 using Cyronex.Settings;
 using Microsoft.AspNet.Identity;
 using Microsoft.AspNet.Identity.EntityFramework;
@@ -15,9 +13,7 @@ using Microsoft.Owin.Security.Google;
 using Microsoft.Owin.Security.Twitter;
 using Microsoft.Owin.Security.Facebook;
 using Microsoft.Owin.Security.MicrosoftAccount;
-using Cyronex.Mail;
 using Cyronex.Utility;
-using DorvaLin.Models;
 namespace DorvaLin.Areas.account.Controllers
 {
     [Cyronex.Utility.MasterEventAuthorization]

@@ -5,7 +5,7 @@ using DorvaLin.Areas.admin.models;
 using Cyronex.Entity;
 using Cyronex.Utility;
 using Cyronex.BLL;
-using Cyronex.Framework;
+using Resources;
 using System.IO;
  
 namespace DorvaLin.Areas.admin.Controllers

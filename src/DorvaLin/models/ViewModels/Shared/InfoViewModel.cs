@@ -8,7 +8,7 @@ using System;
 using System.Data.Entity;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Cyronex.Framework;
+using Resources;
 using Cyronex.Entity;
 using Cyronex.Adapter;
 using Cyronex.Settings;

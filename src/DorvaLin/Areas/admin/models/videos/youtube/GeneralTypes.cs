@@ -1,4 +1,5 @@
-using System.Collections.Generic; 
+using System.Collections.Generic;
+using Resources;
 
 namespace DorvaLin.Areas.admin.models.videos.youtube
 {
