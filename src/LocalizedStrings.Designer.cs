@@ -870,6 +870,30 @@ internal partial class LocalizedStrings {
         }
     }
     
+    internal static string norecordfound {
+        get {
+            return ResourceManager.GetString("norecordfound", resourceCulture);
+        }
+    }
+    
+    internal static string album_msg_01 {
+        get {
+            return ResourceManager.GetString("album_msg_01", resourceCulture);
+        }
+    }
+    
+    internal static string album {
+        get {
+            return ResourceManager.GetString("album", resourceCulture);
+        }
+    }
+    
+    internal static string publishedon {
+        get {
+            return ResourceManager.GetString("publishedon", resourceCulture);
+        }
+    }
+    
     internal static string gallery_message_01 {
         get {
             return ResourceManager.GetString("gallery_message_01", resourceCulture);
@@ -1557,6 +1581,48 @@ internal partial class LocalizedStrings {
     internal static string languages {
         get {
             return ResourceManager.GetString("languages", resourceCulture);
+        }
+    }
+    
+    internal static string enterusernamepassword {
+        get {
+            return ResourceManager.GetString("enterusernamepassword", resourceCulture);
+        }
+    }
+    
+    internal static string message_06 {
+        get {
+            return ResourceManager.GetString("message_06", resourceCulture);
+        }
+    }
+    
+    internal static string message_07 {
+        get {
+            return ResourceManager.GetString("message_07", resourceCulture);
+        }
+    }
+    
+    internal static string passwordpdatefailed {
+        get {
+            return ResourceManager.GetString("passwordpdatefailed", resourceCulture);
+        }
+    }
+    
+    internal static string passwordupdated {
+        get {
+            return ResourceManager.GetString("passwordupdated", resourceCulture);
+        }
+    }
+    
+    internal static string signin {
+        get {
+            return ResourceManager.GetString("signin", resourceCulture);
+        }
+    }
+    
+    internal static string updatepassword {
+        get {
+            return ResourceManager.GetString("updatepassword", resourceCulture);
         }
     }
 }

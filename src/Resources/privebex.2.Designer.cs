@@ -1572,5 +1572,17 @@ namespace Resources {
                 return ResourceManager.GetString("errorprocessingvideos", resourceCulture);
             }
         }
+        
+        internal static string ipaddressblocked {
+            get {
+                return ResourceManager.GetString("ipaddressblocked", resourceCulture);
+            }
+        }
+        
+        internal static string featured {
+            get {
+                return ResourceManager.GetString("featured", resourceCulture);
+            }
+        }
     }
 }

@@ -705,6 +705,12 @@ namespace Resources {
             }
         }
 
+        internal static string ipblockedmsg {
+            get {
+                return ResourceManager.GetString("ipblockedmsg", resourceCulture);
+            }
+        }
+
         #endregion
         }
 }

@@ -4,7 +4,7 @@
  * Return_Value caches one list of all rows under "config" and scans it, FetchValue caches a single
  * value per id, and LoadItmes caches a filtered list per type and id. Load builds its query
  * through BuildQuery and Where, then projects the rows to id and value pairs. Update_Value saves
- * to the database first and then sets the application entry "config_" + id.
+ * to the database first and then drops the cached "config" list.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -25,15 +25,13 @@ namespace Cyronex.BLL
             using (mvcportalEntities pe = new mvcportalEntities())
             {
                 configuration data = pe.configurations.Where(p => p.id == id).FirstOrDefault();
-                // The save still runs when no row matches, and the application entry below is set
-                // either way, so an unknown id still gets a cached value.
+                // The save still runs when no row matches.
                 if(data != null)
                     data.value = value;
                 DataBLL.SaveChanges(pe);
             }
-            // For example, id 7 gives the key "config_7".
-            string htname = "config_" + id;
-            HttpContext.Current.Application[htname] = value;
+            // Drops the cached list that Return_Value reads, so the next read loads the saved value.
+            HttpContext.Current.Application.Remove("config");
 
         }
         

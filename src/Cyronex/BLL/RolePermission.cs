@@ -5,7 +5,6 @@ using System.Web;
 using DorvaLin.Framework;
 using Cyronex.Entity;
 using Cyronex.EntityFramework;
-using Cyronex.Framework;
 
 
 namespace Cyronex.BLL

@@ -21,7 +21,7 @@ using System.Linq;
 // Site specific includes
 using Cyronex.Settings;
 using Cyronex.Utility;
-using Ganss.XSS;
+using Ganss.Xss;
 using Cyronex.Entity;
 
 

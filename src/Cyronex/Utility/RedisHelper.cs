@@ -6,7 +6,6 @@ using System;
 using System.Web;
 using Cyronex.Settings;
 using StackExchange.Redis;
-using Cyronex.Framework;
 
 namespace Cyronex.Utility
 {

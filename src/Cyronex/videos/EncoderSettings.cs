@@ -71,7 +71,7 @@ namespace Cyronex.videos
                     // bitrate set directly on the handler rather than through a parameter string.
                     mediahandler.DisableVideo = true;
                     mediahandler.Channel = 2;
-                    mediahandler.Audio_SamplingRate = 4800;
+                    mediahandler.Audio_SamplingRate = 48000;
                     mediahandler.Audio_Bitrate = 192;
                     mediahandler.OutputExtension = ".mp3";
 

@@ -173,7 +173,7 @@ namespace DorvaLin.Controllers
             {
                 case "enter":
                     return Enter();
-                case "canel":
+                case "cancel":
                     return Cancel();
                 default:
                     return View();

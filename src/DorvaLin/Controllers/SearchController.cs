@@ -51,6 +51,7 @@ namespace DorvaLin.Controllers
                             objInfo.type = 5;
                             objInfo.tag_type = 1;
                             objInfo.status = 1;
+                            objInfo.term = _term.Trim();
                             int Is_Repetative = TagsBLL.Count(objInfo);
                             if (Is_Repetative == 0)
                             {
@@ -59,7 +60,7 @@ namespace DorvaLin.Controllers
                                 int afterprocess = 1;
                                 int status = 1;
 
-                                TagsBLL.Add(Request.Params["query"].ToString().Trim(), tag_type, status, afterprocess, type, _term.Trim());
+                                TagsBLL.Add(UnClean_Term.Trim(), tag_type, status, afterprocess, type, _term.Trim());
                             }
                         }
                     }

@@ -664,23 +664,23 @@ namespace DorvaLin.Controllers
             {
                 selectedFilter = selectedFilter,
                 selectedOrder = selectedOrder,
-                order_rating_url = url + "/" + title + "/toprated",
-                order_recent_url = url + "/" + title + "/recent",
-                order_view_url = url + "/" + title + "/mostviewed",
-                order_featured_url = url + "/" + title + "/featured",
-                filter_date_alltime_url = url + "/" + title,
-                filter_date_thismonth_url = url + "/filter/" + title + "/thismonth",
-                filter_date_thisweek_url = url + "/filter/" + title + "/thisweek",
-                filter_date_today_url = url + "/filter/" + title + "/today"
+                order_rating_url = url + title + "/toprated",
+                order_recent_url = url + title + "/recent",
+                order_view_url = url + title + "/mostviewed",
+                order_featured_url = url + title + "/featured",
+                filter_date_alltime_url = url + title,
+                filter_date_thismonth_url = url + "filter/" + title + "/thismonth",
+                filter_date_thisweek_url = url + "filter/" + title + "/thisweek",
+                filter_date_today_url = url + "filter/" + title + "/today"
             };
             return model;
         }
 
         [HttpPost]
         [ValidateAntiForgeryToken]
-        public ActionResult taglist(TagListModelView model)
+        public ActionResult taglist(AlbumTagListModelView model)
         {
-            return Redirect(Config.GetUrl("albums/" + model.Type + "/taglist/search/" + Server.UrlEncode(UtilityBLL.CleanSearchTerm(model.Query))));
+            return Redirect(Config.GetUrl("albums/" + model.AlbumTypePath + "/taglist/search/" + Server.UrlEncode(UtilityBLL.CleanSearchTerm(model.Query))));
         }
 
         #region Search Sections
@@ -786,7 +786,7 @@ namespace DorvaLin.Controllers
                 isListStatus = true,
                 isListNav = true,
                 HeadingTitle = type_title,                
-                Navigation = prepareFilterLinks(searchurl, navSortOption, date_title, type),
+                Navigation = prepareFilterLinks("/albums/", navSortOption, date_title, type),
                 QueryOptions = new Cyronex.Entity.AlbumEntity
                 {
                     type = returnAlbumType(type),
@@ -831,8 +831,8 @@ namespace DorvaLin.Controllers
                 if (Request.Params["dfilter"] != null)
                     sb.Append("&dfilter=" + Request.Params["dfilter"]);
 
-                model.DefaultUrl = searchurl + "?" + sb.ToString();
-                model.PaginationUrl = paginationurl + "?" + sb.ToString();
+                model.DefaultUrl = searchurl + sb.ToString();
+                model.PaginationUrl = paginationurl + sb.ToString();
             }
             if (pagenumber > 1)
             {
@@ -856,6 +856,7 @@ namespace DorvaLin.Controllers
                 type = "photos";
             ViewBag.title = "Advance " + UtilityBLL.UppercaseFirst(type) + " Album Search | " + Site_Settings.Page_Caption;
             DorvaLin.models.ViewModels.Albums.AdvanceSearchModelView model = new DorvaLin.models.ViewModels.Albums.AdvanceSearchModelView();
+            model.AlbumType = returnAlbumType(type);
             model.CategoryList = Cyronex.BLL.CategoryBLL.LoadItems(new Cyronex.Entity.CategoryEntity
             {
                 iscache = true,

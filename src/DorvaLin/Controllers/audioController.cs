@@ -11,10 +11,7 @@ using System.Web.Routing;
 using Cyronex.Utility;
 using Cyronex.Settings;
 using Cyronex.models;
-using DorvaLin.models.ViewModels.list;
 using DorvaLin.models.ViewModels.videos;
-using DorvaLin.models.ViewModels.image;
-using DorvaLin.models.ViewModels.common;
 using DorvaLin.models.ViewModels.List;
 namespace DorvaLin.Controllers
 {

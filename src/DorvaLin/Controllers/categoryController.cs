@@ -1,5 +1,4 @@
 using System;
-using Microsoft.CSharp.RuntimeBinder;
 using Cyronex.BLL;
 using Cyronex.Settings;
 using Cyronex.Utility;

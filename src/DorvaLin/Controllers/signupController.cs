@@ -549,7 +549,7 @@ namespace DorvaLin.Controllers
             {
 
                 model.Message = ValidationError.HasErrors(ModelState);
-                return View(model);
+                return View("ExternalRegistration", model);
             }
         }
 

@@ -1,6 +1,5 @@
 using Cyronex.BLL;
 using Cyronex.Entity;
-using Cyronex.Framework;
 using System;
 using System.Web.Mvc;
 

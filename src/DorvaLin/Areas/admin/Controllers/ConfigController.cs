@@ -39,6 +39,7 @@ namespace DorvaLin.Areas.admin.Controllers
                 {
                     if (item.value == null)
                         item.value = "";
+                    ConfigurationBLL.Update_Value(item.id, item.value);
                 }
 
                 return Json(new

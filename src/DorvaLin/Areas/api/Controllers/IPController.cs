@@ -14,7 +14,7 @@ namespace DorvaLin.Areas.api.Controllers
             return Json(new
             {
                 status = "Direct access forbidden"
-            });
+            }, JsonRequestBehavior.AllowGet);
         }
 		
 		public ActionResult load()

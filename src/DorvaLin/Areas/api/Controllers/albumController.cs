@@ -558,7 +558,7 @@ namespace DorvaLin.Areas.api.Controllers
                      if (!IsPlainName(iter.username) || !IsPlainName(iter.picturename)) continue;
                      string requestPath = Server.MapPath(Request.ApplicationPath) + "//contents//member//" + iter.username + "//photos//"; 
                      string thumbsPath = requestPath + "thumbs/";
-                     string midPath = requestPath + "medium/";
+                     string midPath = requestPath + "midthumbs/";
 
                  if (iter.picturename.StartsWith("http") == false)
                  {

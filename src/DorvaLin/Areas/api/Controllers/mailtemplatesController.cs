@@ -1,7 +1,6 @@
 using Cyronex.BLL;
 using Cyronex.Entity;
 using Cyronex.Utility;
-using DorvaLin.Filters;
 using System.Collections.Generic;
 using System.Web.Mvc;
 using Newtonsoft.Json;

@@ -5,7 +5,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Data.Entity;
-using Cyronex.Settings.Resources;
 using Cyronex.Entity;
 using Cyronex.Utility;
 

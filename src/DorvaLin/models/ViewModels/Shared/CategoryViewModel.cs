@@ -5,7 +5,6 @@ using System.Data.Entity;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using Cyronex.Scripts;
-using Cyronex.Adapter.DB;
 using Cyronex.Entity;
 
 namespace DorvaLin.models.ViewModels.Shared

@@ -6,7 +6,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using Cyronex.Entity;
 using Cyronex.Settings;
-using Cyronex.Framework;
 
 namespace DorvaLin.models.ViewModels.Shared
 {

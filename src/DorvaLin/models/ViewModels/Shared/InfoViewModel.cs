@@ -10,9 +10,7 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using Resources;
 using Cyronex.Entity;
-using Cyronex.Adapter;
 using Cyronex.Settings;
-using Cyronex.Adapter.DB;
 
 namespace DorvaLin.models.ViewModels.Shared
 {

@@ -1,0 +1,498 @@
+-- Tables of the portal database (MariaDB), one per entity set of DorvaLin.Framework.mvcportalEntities,
+-- with the columns of the entity classes in src/DorvaLin/Framework. Load into an empty database.
+SET NAMES utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `abusereports` (
+  `reportid` BIGINT NOT NULL AUTO_INCREMENT,
+  `contentid` BIGINT NOT NULL DEFAULT 0,
+  `username` VARCHAR(255) DEFAULT '',
+  `ipaddress` VARCHAR(255) DEFAULT '',
+  `reason` TEXT DEFAULT '',
+  `addeddate` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`reportid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `advertisements` (
+  `adid` BIGINT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(255) DEFAULT '',
+  `adscript` LONGTEXT DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`adid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `blockips` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `ipaddress` VARCHAR(255) DEFAULT '',
+  `date_added` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `blogs` (
+  `blogid` BIGINT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `tags` TEXT DEFAULT '',
+  `categories` TEXT DEFAULT '',
+  `username` VARCHAR(255) DEFAULT '',
+  `created_at` DATETIME NULL DEFAULT NULL,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `views` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`blogid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `categories` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `parentid` SMALLINT NOT NULL DEFAULT 0,
+  `created_at` DATETIME NULL DEFAULT NULL,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `priority` INT NOT NULL DEFAULT 0,
+  `status` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `mode` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `term` VARCHAR(255) DEFAULT '',
+  `picturename` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `records` INT NOT NULL DEFAULT 0,
+  `level` VARCHAR(255) DEFAULT '',
+  `icon` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `comments` (
+  `commentid` BIGINT NOT NULL AUTO_INCREMENT,
+  `contentid` BIGINT NOT NULL DEFAULT 0,
+  `username` VARCHAR(255) DEFAULT '',
+  `message` TEXT DEFAULT '',
+  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`commentid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `configurations` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `description` TEXT DEFAULT '',
+  `value` TEXT DEFAULT '',
+  `type` TINYINT UNSIGNED NULL DEFAULT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `content_categories` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `categoryid` INT NOT NULL DEFAULT 0,
+  `contentid` BIGINT NOT NULL DEFAULT 0,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `dictionaries` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `value` TEXT DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `error_log` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `description` TEXT DEFAULT '',
+  `url` TEXT DEFAULT '',
+  `stack_trace` LONGTEXT DEFAULT '',
+  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `favorites` (
+  `favoriteid` BIGINT NOT NULL AUTO_INCREMENT,
+  `videoid` BIGINT NOT NULL DEFAULT 0,
+  `username` VARCHAR(255) DEFAULT '',
+  `date_added` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`favoriteid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `friends` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `friend_username` VARCHAR(255) DEFAULT '',
+  `status` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `msg` TEXT DEFAULT '',
+  `date_added` DATETIME NULL DEFAULT NULL,
+  `val_key` VARCHAR(255) DEFAULT '',
+  `reject_key` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_badge_events` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `event_id` INT NOT NULL DEFAULT 0,
+  `badge_id` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_badges` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `icon` VARCHAR(255) DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `xp` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_categories` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_events` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_level_associate` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `levelid` INT NOT NULL DEFAULT 0,
+  `categoryid` INT NOT NULL DEFAULT 0,
+  `points` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_user_achievements` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `userid` INT NOT NULL DEFAULT 0,
+  `description` TEXT DEFAULT '',
+  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_user_badges` (
+  `userid` INT NOT NULL,
+  `badge_id` INT NOT NULL,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `added_date` DATETIME NULL DEFAULT NULL,
+  `repeated` SMALLINT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`userid`, `badge_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_user_levels` (
+  `userid` INT NOT NULL,
+  `levelid` INT NOT NULL DEFAULT 0,
+  `points` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`userid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `ga_users` (
+  `userid` INT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `email` VARCHAR(255) DEFAULT '',
+  `firstname` VARCHAR(255) DEFAULT '',
+  `lastname` VARCHAR(255) DEFAULT '',
+  `added_date` DATETIME NULL DEFAULT NULL,
+  `status` TINYINT UNSIGNED NULL DEFAULT NULL,
+  `avator` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`userid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `galleries` (
+  `galleryid` BIGINT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `categoryid` SMALLINT NOT NULL DEFAULT 0,
+  `isdisabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isapproved` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isadult` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `views` INT NOT NULL DEFAULT 0,
+  `comments` INT NOT NULL DEFAULT 0,
+  `liked` INT NOT NULL DEFAULT 0,
+  `disliked` INT NOT NULL DEFAULT 0,
+  `tags` TEXT DEFAULT '',
+  `added_date` DATETIME NULL DEFAULT NULL,
+  `iscomments` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `total_photos` SMALLINT NOT NULL DEFAULT 0,
+  `username` VARCHAR(255) DEFAULT '',
+  `picturename` VARCHAR(255) DEFAULT '',
+  `isfeatured` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `categories` TEXT DEFAULT '',
+  `iscloud` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `privacy` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `language` VARCHAR(255) DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `mode` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `authkey` VARCHAR(255) DEFAULT '',
+  `favorites` INT NOT NULL DEFAULT 0,
+  `customcover` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `total_rating` INT NOT NULL DEFAULT 0,
+  `ratings` FLOAT NOT NULL DEFAULT 0,
+  `avg_rating` FLOAT NOT NULL DEFAULT 0,
+  `artistid` BIGINT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`galleryid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `languages` (
+  `languageid` SMALLINT NOT NULL AUTO_INCREMENT,
+  `culturename` VARCHAR(255) DEFAULT '',
+  `language` VARCHAR(255) DEFAULT '',
+  `region` VARCHAR(255) DEFAULT '',
+  `isdefault` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isselected` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `icon` VARCHAR(255) DEFAULT '',
+  `filename` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`languageid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `mailboxes` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `from` VARCHAR(255) DEFAULT '',
+  `to` VARCHAR(255) DEFAULT '',
+  `subject` VARCHAR(255) DEFAULT '',
+  `body` LONGTEXT DEFAULT '',
+  `isread` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `messagetype` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `sendertype` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `date_added` DATETIME NULL DEFAULT NULL,
+  `groupid` BIGINT NULL DEFAULT NULL,
+  `content_id` BIGINT NULL DEFAULT NULL,
+  `replyid` BIGINT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `mailtemplates` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `templatekey` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `tags` TEXT DEFAULT '',
+  `subjecttags` VARCHAR(255) DEFAULT '',
+  `subject` VARCHAR(255) DEFAULT '',
+  `contents` LONGTEXT DEFAULT '',
+  `type` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `packages` (
+  `packageid` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `price` DECIMAL(18,2) NOT NULL DEFAULT 0,
+  `credits` INT NOT NULL DEFAULT 0,
+  `months` INT NOT NULL DEFAULT 0,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`packageid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `playlist_videos` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `videoid` BIGINT NOT NULL DEFAULT 0,
+  `added_date` DATETIME NULL DEFAULT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `tags` (
+  `tagid` INT NOT NULL AUTO_INCREMENT,
+  `tagname` VARCHAR(255) DEFAULT '',
+  `term` VARCHAR(255) DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `tag_type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `status` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isprocessed` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `records` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`tagid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `user_payments` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `packageid` INT NOT NULL DEFAULT 0,
+  `amount` DECIMAL(18,2) NOT NULL DEFAULT 0,
+  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `user_playlists` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `added_date` DATETIME NULL DEFAULT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `user_ratings` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `itemid` BIGINT NULL DEFAULT NULL,
+  `username` VARCHAR(255) DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `rating` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `useractivities` (
+  `activityid` BIGINT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `poster_username` VARCHAR(255) DEFAULT '',
+  `title` VARCHAR(255) DEFAULT '',
+  `activity` TEXT DEFAULT '',
+  `added_date` DATETIME NULL DEFAULT NULL,
+  `liked` INT NULL DEFAULT NULL,
+  `disliked` INT NULL DEFAULT NULL,
+  `comments` INT NULL DEFAULT NULL,
+  PRIMARY KEY (`activityid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `users` (
+  `userid` BIGINT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `email` VARCHAR(255) DEFAULT '',
+  `password` VARCHAR(255) DEFAULT '',
+  `firstname` VARCHAR(255) DEFAULT '',
+  `lastname` VARCHAR(255) DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `readonly` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `val_key` VARCHAR(255) DEFAULT '',
+  `last_login` DATETIME NULL DEFAULT NULL,
+  `register_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `views` INT NOT NULL DEFAULT 0,
+  `accounttype` INT NOT NULL DEFAULT 0,
+  `countryname` VARCHAR(255) DEFAULT '',
+  `gender` VARCHAR(255) DEFAULT '',
+  `birthdate` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `credits` INT NOT NULL DEFAULT 0,
+  `roleid` INT NOT NULL DEFAULT 0,
+  `issuer` VARCHAR(255) DEFAULT '',
+  `picturename` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`userid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `users_ipaddress` (
+  `serialno` INT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(255) DEFAULT '',
+  `ipaddress` VARCHAR(255) DEFAULT '',
+  `date_added` DATETIME NULL DEFAULT NULL,
+  PRIMARY KEY (`serialno`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `videos` (
+  `videoid` BIGINT NOT NULL AUTO_INCREMENT,
+  `galleryid` BIGINT NOT NULL DEFAULT 0,
+  `username` VARCHAR(255) DEFAULT '',
+  `title` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `tags` TEXT DEFAULT '',
+  `categories` TEXT DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isreviewed` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isfeatured` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `privacy` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `isexternal` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `ispublished` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `errorcode` INT NOT NULL DEFAULT 0,
+  `embed_script` LONGTEXT DEFAULT '',
+  `thumb_url` VARCHAR(255) DEFAULT '',
+  `thumbfilename` VARCHAR(255) DEFAULT '',
+  `flv_url` VARCHAR(255) DEFAULT '',
+  `videofilename` VARCHAR(255) DEFAULT '',
+  `originalvideofilename` VARCHAR(255) DEFAULT '',
+  `coverurl` VARCHAR(255) DEFAULT '',
+  `youtubeid` VARCHAR(255) DEFAULT '',
+  `duration` VARCHAR(255) DEFAULT '',
+  `duration_sec` INT NOT NULL DEFAULT 0,
+  `date_added` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  `views` INT NOT NULL DEFAULT 0,
+  `liked` INT NOT NULL DEFAULT 0,
+  `disliked` INT NOT NULL DEFAULT 0,
+  `avg_rating` FLOAT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`videoid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `privebex_tokens` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `token` VARCHAR(255) DEFAULT '',
+  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `wikis` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `term` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `username` VARCHAR(255) DEFAULT '',
+  `created_at` DATETIME NULL DEFAULT NULL,
+  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `artists` (
+  `id` BIGINT NOT NULL AUTO_INCREMENT,
+  `firstname` VARCHAR(255) DEFAULT '',
+  `lastname` VARCHAR(255) DEFAULT '',
+  `term` VARCHAR(255) DEFAULT '',
+  `gender` VARCHAR(255) DEFAULT '',
+  `picture` TEXT DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `website` VARCHAR(255) DEFAULT '',
+  `priority` SMALLINT NULL DEFAULT NULL,
+  `status` SMALLINT NULL DEFAULT NULL,
+  `isfeatured` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `defaultpicture` VARCHAR(255) DEFAULT '',
+  `tags` TEXT DEFAULT '',
+  `short_description` TEXT DEFAULT '',
+  `views` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `artist_attributes` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `title` VARCHAR(255) DEFAULT '',
+  `value` TEXT DEFAULT '',
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  `priority` SMALLINT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `artist_values` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `artistid` BIGINT NOT NULL DEFAULT 0,
+  `title` VARCHAR(255) DEFAULT '',
+  `value` TEXT DEFAULT '',
+  `priority` SMALLINT NOT NULL DEFAULT 0,
+  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `privebex_roleobjects` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `objectname` VARCHAR(255) DEFAULT '',
+  `description` TEXT DEFAULT '',
+  `uniqueid` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `privebex_rolepermissions` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `roleid` SMALLINT NULL DEFAULT NULL,
+  `objectid` SMALLINT NULL DEFAULT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `privebex_roles` (
+  `id` SMALLINT NOT NULL AUTO_INCREMENT,
+  `rolename` VARCHAR(255) DEFAULT '',
+  `created_at` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
+
+CREATE TABLE IF NOT EXISTS `__EFMigrationsHistory` (
+  `MigrationId` VARCHAR(150) NOT NULL,
+  `ProductVersion` VARCHAR(255) DEFAULT '',
+  PRIMARY KEY (`MigrationId`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
