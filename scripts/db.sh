@@ -9,7 +9,9 @@ conf=/etc/mysql/mariadb.conf.d/99-dorvalin.cnf
 if [ ! -f $conf ] || ! grep -q NO_NULL_COLLATION_IDS $conf; then
     mkdir -p $(dirname $conf)
     printf '[mysqld]\nold_mode=NO_NULL_COLLATION_IDS\n' > $conf
-    mysqladmin ping >/dev/null 2>&1 && mysqladmin shutdown && sleep 2
+fi
+if mysqladmin ping >/dev/null 2>&1 && ! mysql -N -e "SELECT @@old_mode" | grep -q NO_NULL_COLLATION_IDS; then
+    mysqladmin shutdown && sleep 2
 fi
 if ! mysqladmin ping >/dev/null 2>&1; then
     service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 &))

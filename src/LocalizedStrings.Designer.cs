@@ -1625,5 +1625,71 @@ internal partial class LocalizedStrings {
             return ResourceManager.GetString("updatepassword", resourceCulture);
         }
     }
+    
+    internal static string controlpanelmsg {
+        get {
+            return ResourceManager.GetString("controlpanelmsg", resourceCulture);
+        }
+    }
+    
+    internal static string relevance {
+        get {
+            return ResourceManager.GetString("relevance", resourceCulture);
+        }
+    }
+    
+    internal static string viewCount {
+        get {
+            return ResourceManager.GetString("viewCount", resourceCulture);
+        }
+    }
+    
+    internal static string Published {
+        get {
+            return ResourceManager.GetString("Published", resourceCulture);
+        }
+    }
+    
+    internal static string title {
+        get {
+            return ResourceManager.GetString("title", resourceCulture);
+        }
+    }
+    
+    internal static string rating {
+        get {
+            return ResourceManager.GetString("rating", resourceCulture);
+        }
+    }
+    
+    internal static string alltime {
+        get {
+            return ResourceManager.GetString("alltime", resourceCulture);
+        }
+    }
+    
+    internal static string today {
+        get {
+            return ResourceManager.GetString("today", resourceCulture);
+        }
+    }
+    
+    internal static string thisweek {
+        get {
+            return ResourceManager.GetString("thisweek", resourceCulture);
+        }
+    }
+    
+    internal static string thismonth {
+        get {
+            return ResourceManager.GetString("thismonth", resourceCulture);
+        }
+    }
+    
+    internal static string allcategories {
+        get {
+            return ResourceManager.GetString("allcategories", resourceCulture);
+        }
+    }
 }
 }

@@ -3,9 +3,12 @@
  * Mandrill.Requests.Messages), which the package registry here does not serve. It holds only the
  * members Cyronex/Mandrill/EmailProcess.cs calls. Instead of calling the Mandrill web API, SendMessage
  * hands the message to System.Net.Mail.SmtpClient as the mailSettings of Web.config configure it
- * (a pickup folder on this machine) and returns one result per recipient.
+ * (a pickup folder on this machine; Mono's SmtpClient does not read the delivery method itself, so it
+ * is applied here) and returns one result per recipient.
  */
 using System.Collections.Generic;
+using System.Configuration;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Threading.Tasks;
 using Mandrill.Models;
@@ -25,6 +28,12 @@ namespace Mandrill
             EmailMessage message = request.Message;
             using (var client = new SmtpClient())
             {
+                var smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                {
+                    client.DeliveryMethod = smtp.DeliveryMethod;
+                    client.PickupDirectoryLocation = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                }
                 foreach (EmailAddress to in message.To)
                 {
                     using (var mail = new MailMessage(new MailAddress(message.FromEmail, message.FromName), new MailAddress(to.Email)))

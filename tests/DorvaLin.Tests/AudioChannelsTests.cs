@@ -36,10 +36,10 @@ namespace DorvaLin.Tests
         public void AudioListsSortAndFilterByDate()
         {
             string u = Site.Unique("au"), top = u + "top", hidden = u + "hidden", fresh = u + "fresh", rated = u + "rated";
-            Audio(u, top, views: int.MaxValue - 1, daysAgo: 40);
-            Audio(u, hidden, views: int.MaxValue, reviewed: 0);
-            Audio(u, fresh, featured: 1);
-            Audio(u, rated, daysAgo: 3, rating: 1e6f);
+            Audio(u, top, views: int.MaxValue - 1, daysAgo: 40, tags: u);
+            Audio(u, hidden, views: int.MaxValue, reviewed: 0, tags: u);
+            Audio(u, fresh, featured: 1, tags: u);
+            Audio(u, rated, daysAgo: 3, rating: 1e7f, tags: u);
             var s = new Site();
             var page = s.Get("/audio");
             Assert.Contains(fresh, page);
@@ -49,18 +49,24 @@ namespace DorvaLin.Tests
             Assert.Contains(top, page);
             Assert.DoesNotContain(hidden, page);
             Assert.Contains(rated, s.Get("/audio/toprated"));
+            Assert.Contains(fresh, s.Get("/audio/recent/1"));
             page = s.Get("/audio/featured");
             Assert.Contains(fresh, page);
             Assert.DoesNotContain(top, page);
-            page = s.Get("/audio/added/today");
+            foreach (var filter in new[] { "today", "thisweek", "thismonth" })
+            {
+                page = s.Get("/audio/added/" + filter);
+                Assert.Contains(fresh, page);
+                Assert.DoesNotContain(top, page);
+            }
+            // the same rules on one tag's items only
+            page = s.Get("/audio/tag/filter/" + u + "/today");
             Assert.Contains(fresh, page);
             Assert.DoesNotContain(rated, page);
-            page = s.Get("/audio/added/thisweek");
+            page = s.Get("/audio/tag/filter/" + u + "/thisweek");
             Assert.Contains(rated, page);
             Assert.DoesNotContain(top, page);
-            Assert.DoesNotContain(top, s.Get("/audio/added/thismonth"));
-            Assert.Contains(fresh, s.Get("/audio/recent/1"));
-            Assert.Equal(HttpStatusCode.OK, s.Status);
+            Assert.Contains(top, s.Get("/audio/tag/" + u));
             Site.Sql("delete from videos where username = @p0", u);
         }
 

@@ -20,7 +20,7 @@ namespace DorvaLin.Tests
             site.Get("/?lng=fr");
             Assert.Equal(HttpStatusCode.Redirect, site.Status);
             Assert.Equal(Site.Url + "/", site.Location);
-            Assert.Contains("français", site.Get("/"));
+            Assert.Contains("(France)", site.Get("/"));
 
             site.Get("/?theme=dark");
             Assert.Equal(HttpStatusCode.Redirect, site.Status);

@@ -174,7 +174,8 @@ namespace Cyronex.BLL
                 query = query.Where(p => p.id == entity.id);
 
             if (!string.IsNullOrEmpty(entity.ipaddress))
-                query = query.Where(p => p.ipaddress.Contains(entity.ipaddress));
+                // IndexOf, not Contains: the MySQL provider writes Contains' parameter into LIKE as literal text
+                query = query.Where(p => p.ipaddress.IndexOf(entity.ipaddress) >= 0);
 
             return query;
 

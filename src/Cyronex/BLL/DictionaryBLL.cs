@@ -187,7 +187,8 @@ namespace Cyronex.BLL
                 query = query.Where(p => p.type == entity.type);
 
             if (!string.IsNullOrEmpty(entity.value))
-                query = query.Where(p => p.value.Contains(entity.value));
+                // IndexOf, not Contains: the MySQL provider writes Contains' parameter into LIKE as literal text
+                query = query.Where(p => p.value.IndexOf(entity.value) >= 0);
 
             return query;
 

@@ -236,11 +236,12 @@ namespace Cyronex.BLL
                     query = query.Where(Expression.Lambda<Func<gallery, bool>>(body, param));
             }
 
+            // IndexOf, not Contains: the MySQL provider writes Contains' parameter into LIKE as literal text
             if (!string.IsNullOrEmpty(entity.tags))
-                query = query.Where(p => p.tags.Contains(entity.tags));
+                query = query.Where(p => p.tags.IndexOf(entity.tags) >= 0);
 
             if (!string.IsNullOrEmpty(entity.term))
-                query = query.Where(p => p.title.Contains(entity.term) || p.tags.Contains(entity.term) || p.description.Contains(entity.term));
+                query = query.Where(p => p.title.IndexOf(entity.term) >= 0 || p.tags.IndexOf(entity.term) >= 0 || p.description.IndexOf(entity.term) >= 0);
 
             if (entity.month > 0)
                 query = query.Where(p => p.added_date.Value.Month == entity.month);

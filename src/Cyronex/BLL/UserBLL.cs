@@ -174,8 +174,7 @@ namespace Cyronex.BLL
             using (var m = new mvcportalEntities())
             {
 
-                entity.iscount = true;
-                return BuildQuery(m.users, entity).Count();
+                return Where(m.users, entity).Count();
 
             }
 
@@ -233,7 +232,7 @@ namespace Cyronex.BLL
             if (entity.username != "")
                 query = query.Where(p => p.username == entity.username);
             if (entity.term != "")
-                query = query.Where(p => p.username.Contains(entity.term));
+                query = VideoBLL.Like(query, new[] { "username" }, new[] { entity.term });
             if (entity.ispublic && !entity.nofilter)
                 query = query.Where(p => p.isenabled == 1);
             if (entity.datefilter > 0)

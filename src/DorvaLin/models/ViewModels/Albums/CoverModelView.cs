@@ -4,10 +4,8 @@
  */
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Cyronex.Framework;
 using Cyronex.Entity;
 using Cyronex.Utility;
-using Cyronex.Adapter.DB;
 using Cyronex.Scripts;
 using Cyronex.Settings;
 

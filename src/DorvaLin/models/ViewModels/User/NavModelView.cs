@@ -7,7 +7,6 @@ using System.Web;
 using System.ComponentModel.DataAnnotations;
 using Cyronex.Utility;
 using Cyronex.Settings;
-using Cyronex.Framework;
 
 namespace DorvaLin.models.ViewModels.User
 {

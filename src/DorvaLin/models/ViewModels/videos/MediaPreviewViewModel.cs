@@ -4,12 +4,10 @@
  */
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Cyronex.Framework;
 using Cyronex.Entity;
 using Cyronex.Utility;
 using Cyronex.Scripts;
 using Cyronex.Settings;
-using Cyronex.Adapter;
 using DorvaLin.Framework;
 using DorvaLin.models.ViewModels.videos.Player;
 using DorvaLin.models.ViewModels.Shared;
