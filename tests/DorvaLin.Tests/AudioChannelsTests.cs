@@ -200,10 +200,15 @@ namespace DorvaLin.Tests
             page = s.Get("/channels/added/today");
             Assert.Contains(u + "fresh", page);
             Assert.DoesNotContain(u + "week", page);
-            page = s.Get("/channels/added/thisweek");
+            foreach (var filter in new[] { "thisweek", "thismonth" })
+            {
+                page = s.Get("/channels/added/" + filter);
+                Assert.Contains(u + "fresh", page);
+                Assert.DoesNotContain(u + "top", page);
+            }
+            page = s.Get("/channels/search/filter/thisweek/" + u);
             Assert.Contains(u + "week", page);
             Assert.DoesNotContain(u + "top", page);
-            Assert.DoesNotContain(u + "top", s.Get("/channels/added/thismonth"));
             s.Get("/channels/page/2");
             Assert.Equal(HttpStatusCode.OK, s.Status);
             Site.Sql("delete from users where username like @p0", u + "%");

@@ -9,11 +9,11 @@ namespace Cyronex.BLL
 {
     public class CategoryBLL
     {
-        // category types of media content
+        // category types of media content (photo albums use 5, as the album pages and the album API do)
         public enum Types
         {
             Videos = 0,
-            Audio = 1
+            Audio = 7
         }
 
         // get count of categories
@@ -92,7 +92,7 @@ namespace Cyronex.BLL
             if (entity.mode > 0)
                 query = query.Where(p => p.mode == entity.mode);
 
-            if (entity.status > 0)
+            if (entity.status == 1) // 0 and 2 (api album stats) mean any
                 query = query.Where(p => p.status == entity.status);
 
             if (entity.parentid > -1)

@@ -30,7 +30,7 @@ namespace Cyronex.BLL
                 {
                     videoid = p.videoid,
                     galleryid = p.galleryid,
-                    title = p.title,
+                    title = p.title ?? "",
                     description = p.description ?? "",
                     username = p.username,
                     created_at = p.date_added,

@@ -6,20 +6,25 @@ namespace Cyronex.Utility
     // Thumbnails of uploaded photos (System.Drawing).
     public class Image
     {
-        // Writes to dest a width x height copy of src, cut from its centre to keep the aspect ratio.
+        // Writes to dest a width x height copy of src, cut from its centre to keep the aspect ratio;
+        // nothing when src is not an image (the caller then learns it from CreateThumbnail).
         public static void CreateCropThumbnail(string src, int width, int height, string dest, bool keepformat)
         {
-            using (var img = System.Drawing.Image.FromFile(src))
+            try
             {
-                double scale = System.Math.Max((double)width / img.Width, (double)height / img.Height);
-                int w = (int)(width / scale), h = (int)(height / scale);
+                using (var img = System.Drawing.Image.FromFile(src))
                 using (var bmp = new Bitmap(width, height))
                 using (var g = Graphics.FromImage(bmp))
                 {
+                    double scale = System.Math.Max((double)width / img.Width, (double)height / img.Height);
+                    int w = (int)(width / scale), h = (int)(height / scale);
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     g.DrawImage(img, new Rectangle(0, 0, width, height), new Rectangle((img.Width - w) / 2, (img.Height - h) / 2, w, h), GraphicsUnit.Pixel);
                     bmp.Save(dest, keepformat ? img.RawFormat : System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
+            }
+            catch (System.Exception)
+            {
             }
         }
 

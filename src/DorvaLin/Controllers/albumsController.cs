@@ -959,10 +959,10 @@ namespace DorvaLin.Controllers
             switch (type)
             {
                 case "videos":
-                    result = 1;
+                    result = (int)CategoryBLL.Types.Videos;
                     break;
                 case "audio":
-                    result = 2;
+                    result = (int)CategoryBLL.Types.Audio;
                     break;
             }
             return result;
