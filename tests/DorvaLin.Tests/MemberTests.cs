@@ -59,7 +59,7 @@ namespace DorvaLin.Tests
             WithSetting(23, "1", () => site.Post("/signup", Form("UserName", name, "Email", email, "Password", "secret1"), "/signup"));
             Assert.Equal("/signup/accountstatus?user=" + name, site.Location);
             Assert.Equal(0, Convert.ToInt32(Site.Scalar("SELECT isenabled FROM users WHERE username=@p0", name)));
-            Assert.Contains("Open the activation link", site.Open(site.Location));
+            Assert.Contains("Open the activation link", site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery));
 
             string link = MailLink(email, "/signup/activate?key=");
             Assert.Contains("user=" + name, link);
@@ -167,13 +167,13 @@ namespace DorvaLin.Tests
 
             site.Get(Regex.Replace(link, "k=[^&]+", "k=wrong"));
             Assert.EndsWith("/login/forgot?status=invalid", site.Location);
-            Assert.Contains("The password reset link is invalid.", site.Open(site.Location));
+            Assert.Contains("The password reset link is invalid.", site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery));
 
             site.Post(link, Form("UserName", name, "Password", "abc"), link);
             Assert.EndsWith("/login?status=perror", site.Location);
             site.Post(link, Form("UserName", name, "Password", "newpass9"), link);
             Assert.EndsWith("/login?status=pchanged", site.Location);
-            Assert.Contains("Your password has been updated.", site.Open(site.Location));
+            Assert.Contains("Your password has been updated.", site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery));
             SignIn(name, "newpass9");
             SignIn(name, "secret1", false);
         }
@@ -186,7 +186,7 @@ namespace DorvaLin.Tests
             string state = Uri.UnescapeDataString(Regex.Match(site.Location, "[?&]state=([^&]+)").Groups[1].Value);
             site.Get("/signin-google?code=" + code + "&state=" + Uri.EscapeDataString(state));
             Assert.Contains("/signup/googleredirect", site.Location);
-            return site.Open(site.Location);
+            return site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery);
         }
 
         [Fact]
