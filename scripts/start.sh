@@ -10,7 +10,7 @@ redis-cli ping >/dev/null 2>&1 || redis-server --bind 127.0.0.1 --port 6379 --da
 [ -f /tmp/dorvalin/fastcgi.pid ] && kill $(cat /tmp/dorvalin/fastcgi.pid) 2>/dev/null && sleep 1 || true
 export MONO_IOMAP=all TMPDIR=/tmp/dorvalin/tmp
 rm -rf $TMPDIR; mkdir -p $TMPDIR
-nohup fastcgi-mono-server4 --applications=/:$root --socket=tcp:127.0.0.1:9001 --printlog >/tmp/dorvalin/fastcgi.log 2>&1 3>&- &
+nohup fastcgi-mono-server4 --applications=/:$root --socket=tcp:127.0.0.1:9001 --printlog >/tmp/dorvalin/fastcgi.log 2>&1 &
 echo $! > /tmp/dorvalin/fastcgi.pid
 if [ -f /tmp/dorvalin/nginx.pid ] && kill -0 $(cat /tmp/dorvalin/nginx.pid) 2>/dev/null; then
     nginx -p /tmp/dorvalin/ -c $(pwd)/nginx/dorvalin.conf -s reload

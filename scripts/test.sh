@@ -3,8 +3,8 @@
 # TESTARGS passes options to the runner, e.g. TESTARGS="-class DorvaLin.Tests.StartTests".
 set -e
 cd "$(dirname "$0")/.."
-flock /tmp/dorvalin-build.lock dotnet build tests/DorvaLin.Tests/DorvaLin.Tests.csproj -nologo -v q
-flock /tmp/dorvalin-build.lock bash scripts/start.sh
+flock -o /tmp/dorvalin-build.lock dotnet build tests/DorvaLin.Tests/DorvaLin.Tests.csproj -nologo -v q
+flock -o /tmp/dorvalin-build.lock bash scripts/start.sh
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 set +e
 MONO_IOMAP=all mono $runner tests/DorvaLin.Tests/bin/DorvaLin.Tests.dll -noshadow -parallel none $TESTARGS | tee /tmp/dorvalin/test.log

@@ -155,19 +155,26 @@ namespace DorvaLin.Tests
         [Fact]
         public void CategoryDirectoryListsCategoriesOfTheType()
         {
-            string name = Site.Unique("aaa");
-            Site.Sql("INSERT INTO categories (title, parentid, created_at, type, priority, status, mode, term, picturename, description, records, level, icon) VALUES (@p0, 0, NOW(), 5, 0, 1, 0, @p0, '', '', 0, '', '')", name);
+            // category types: 5 photo albums, 0 videos (CategoryBLL.Types)
+            string name = Site.Unique("aaa"), video = Site.Unique("aaa");
+            foreach (var c in new[] { new object[] { name, 5 }, new object[] { video, 0 } })
+                Site.Sql("INSERT INTO categories (title, parentid, created_at, type, priority, status, mode, term, picturename, description, records, level, icon) VALUES (@p0, 0, NOW(), @p1, 0, 1, 0, @p0, '', '', 0, '', '')", c);
             var body = site.Get("/albums/photos/categories");
             Assert.Contains("/albums/photos/category/" + name + "\"", body);
-            Assert.DoesNotContain(name, site.Get("/albums/videos/categories"));
+            Assert.DoesNotContain(video, body);
+            Assert.Contains("/albums/videos/category/" + video + "\"", site.Get("/albums/videos/categories"));
+            Assert.DoesNotContain(name, site.Body);
+            Site.Sql("DELETE FROM categories WHERE title IN (@p0, @p1)", name, video);
         }
 
         [Fact]
         public void TagCloudAndTagLookup()
         {
-            string term = Site.Unique("cloud");
-            Site.Sql("INSERT INTO tags (tagname, type, records, term, status, tag_type) VALUES (@p0, 2, 1, @p0, 1, 0)", term);
-            Assert.Contains(term, site.Get("/albums/photos/taglist"));
+            // the cloud is sorted by name: the later "00" tag comes first
+            string term = Site.Unique("01"), first = Site.Unique("00");
+            foreach (var t in new[] { term, first })
+                Site.Sql("INSERT INTO tags (tagname, type, records, term, status, tag_type) VALUES (@p0, 2, 1, @p0, 1, 0)", t);
+            InOrder(site.Get("/albums/photos/taglist"), first, term);
 
             site.Post("/albums/photos/taglist", new Dictionary<string, string> { { "AlbumTypePath", "photos" }, { "Query", term } }, "/albums/photos/taglist");
             Assert.Equal(HttpStatusCode.Redirect, site.Status);
@@ -175,6 +182,7 @@ namespace DorvaLin.Tests
             var body = site.Open("/albums/photos/taglist/search/" + term);
             Assert.Contains("/albums/photos/tag/" + term + "\"", body);
             Assert.Contains("No record found", site.Get("/albums/photos/taglist/search/" + Site.Unique("none")));
+            Site.Sql("DELETE FROM tags WHERE term IN (@p0, @p1)", term, first);
         }
 
         [Fact]

@@ -44,9 +44,9 @@ namespace DorvaLin.Controllers
                 return View(album);
             }
             album.Data = data[0];
-            long mid = 0;
+            long mid = mediaid ?? 0;
             // A non-numeric mid makes Convert.ToInt64 throw a FormatException; when mid is absent
-            // it stays 0.
+            // it stays the media id of the path, or 0.
             if (Request.Params["mid"] != null)
                 mid = Convert.ToInt64(Request.Params["mid"]);
 
@@ -145,10 +145,10 @@ namespace DorvaLin.Controllers
                 int type = 0;
                 // type is 0 for video albums and 1 for audio albums (album type 2). The first item
                 // is looked up only when no mediaid was given and total_photos is above 0.
+                if (album.Data.type == 2)
+                    type = 1;
                 if (!mediaid.HasValue && album.Data.total_photos > 0)
                 {
-                    if (album.Data.type == 2)
-                        type = 1;
                     mediaid = VideoBLL.Get_Album_Media(pid.Value, type);
                 }
                 album.VideoPreview = new VideoAlbumPreview();
