@@ -14,7 +14,8 @@ if mysqladmin ping >/dev/null 2>&1 && ! mysql -N -e "SELECT @@old_mode" | grep -
     mysqladmin shutdown && sleep 2
 fi
 if ! mysqladmin ping >/dev/null 2>&1; then
-    service mariadb start >/dev/null 2>&1 || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 &))
+    # 3>&-: the server must not keep the build lock's descriptor of a caller under flock
+    service mariadb start >/dev/null 2>&1 3>&- || (mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld && (mysqld_safe >/dev/null 2>&1 3>&- &))
     for i in $(seq 1 30); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 mysql -e "CREATE DATABASE IF NOT EXISTS mvcportal CHARACTER SET utf8mb4 COLLATE utf8mb4_unicode_ci;
