@@ -127,10 +127,27 @@ namespace DorvaLin.Tests
             var guest = new Site();
             guest.Get(path);
             Assert.Contains("home/validateadult?surl=", guest.Location);
-            guest.Post(new Uri(guest.Location).PathAndQuery, new Dictionary<string, string> { { "submit", "enter" } }, new Uri(guest.Location).PathAndQuery);
+            string gate = new Uri(guest.Location).PathAndQuery;
+            guest.Get(gate);
+            // the gate form's own token (the last on the page, after the layout's search box), as a first-time browser sends it
+            var tokens = System.Text.RegularExpressions.Regex.Matches(guest.Body, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)");
+            guest.Post(gate, new Dictionary<string, string> { { "submit", "enter" }, { "__RequestVerificationToken", tokens[tokens.Count - 1].Groups[1].Value } });
+            Assert.Equal(HttpStatusCode.Redirect, guest.Status);
             page = guest.Get(path);
             Assert.Contains("a1.jpg", page);
             Assert.Contains("awaiting approval", page);
+        }
+
+        [Fact]
+        public void AudioAlbumPlaysItsItemAlsoWhenTheMediaIdIsInThePath()
+        {
+            var r = Api("proc", "[{\"galleryid\":0,\"username\":\"tuner\",\"title\":\"" + Site.Unique("Songs ") + "\",\"tags\":\"\",\"categories\":\"Nature\",\"type\":2,\"privacy\":0}]");
+            long id = (long)r["item"]["galleryid"];
+            Site.Sql("update galleries set total_photos = 1 where galleryid = @p0", id);
+            Site.Sql("insert into videos (galleryid, type, isenabled, isreviewed, ispublished, title, username, videofilename) values (@p0, 1, 1, 1, 1, 'song', 'tuner', 'song.mp3')", id);
+            long vid = Convert.ToInt64(Site.Scalar("select max(videoid) from videos where galleryid = @p0", id));
+            Assert.Contains("<audio controls src=\"" + Site.Url + "/contents/member/tuner/audio/song.mp3\"", site.Get("/album/" + id + "/songs"));
+            Assert.Contains("<audio controls src=\"" + Site.Url + "/contents/member/tuner/audio/song.mp3\"", site.Get("/album/" + id + "/" + vid + "/song"));
         }
 
         [Fact]

@@ -143,7 +143,7 @@ namespace DorvaLin.Tests
         public void AdvancedSearchRedirectsToFilteredResultsAndReportsEmptyForm()
         {
             string u = Site.Unique("as"), cat = "0c" + u;
-            Site.Sql("insert into categories (title, parentid, type, status, priority, mode, records) values (@p0, 0, 1, 1, 0, 0, 1)", cat);
+            Site.Sql("insert into categories (title, parentid, type, status, priority, mode, records) values (@p0, 0, 7, 1, 0, 0, 1)", cat); // 7: CategoryBLL.Types.Audio
             string id = Site.Scalar("select id from categories where title = @p0", cat).ToString();
             Audio(u, u + "incat", cats: cat, views: 5);
             Audio(u, u + "outcat", cats: "jazz");

@@ -4,8 +4,6 @@
  */
 using System.Web;
 using System.ComponentModel.DataAnnotations;
-using Cyronex.Framework;
-using Cyronex.Adapter;
 using Cyronex.Scripts;
 using Cyronex.Settings;
 
