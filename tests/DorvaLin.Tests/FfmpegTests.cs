@@ -164,8 +164,16 @@ namespace DorvaLin.Tests
         }
 
         // ReturnMediaSettings has no caller in the site: the MP4 (5) and MP3 (14) settings run through ffmpeg here.
+        // Run in an AppDomain of its own: a current HttpContext switches Mono's configuration system to the web one.
         [Fact]
         public void EncoderSettingsGivePlayableMp4AndMp3()
+        {
+            AppDomain domain = AppDomain.CreateDomain("enc", null, AppDomain.CurrentDomain.SetupInformation);
+            try { domain.DoCallBack(EncodeWithReturnedSettings); }
+            finally { AppDomain.Unload(domain); }
+        }
+
+        static void EncodeWithReturnedSettings()
         {
             string dir = Path.Combine(Path.GetTempPath(), Site.Unique("enc"));
             Directory.CreateDirectory(dir);
