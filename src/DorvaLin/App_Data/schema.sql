@@ -30,14 +30,6 @@ CREATE TABLE IF NOT EXISTS `blockips` (
 
 CREATE TABLE IF NOT EXISTS `blogs` (
   `blogid` BIGINT NOT NULL AUTO_INCREMENT,
-  `title` VARCHAR(255) DEFAULT '',
-  `description` TEXT DEFAULT '',
-  `tags` TEXT DEFAULT '',
-  `categories` TEXT DEFAULT '',
-  `username` VARCHAR(255) DEFAULT '',
-  `created_at` DATETIME NULL DEFAULT NULL,
-  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  `views` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`blogid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -61,12 +53,6 @@ CREATE TABLE IF NOT EXISTS `categories` (
 
 CREATE TABLE IF NOT EXISTS `comments` (
   `commentid` BIGINT NOT NULL AUTO_INCREMENT,
-  `contentid` BIGINT NOT NULL DEFAULT 0,
-  `username` VARCHAR(255) DEFAULT '',
-  `message` TEXT DEFAULT '',
-  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
-  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
   PRIMARY KEY (`commentid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -142,9 +128,6 @@ CREATE TABLE IF NOT EXISTS `ga_badges` (
 
 CREATE TABLE IF NOT EXISTS `ga_categories` (
   `id` INT NOT NULL AUTO_INCREMENT,
-  `title` VARCHAR(255) DEFAULT '',
-  `description` TEXT DEFAULT '',
-  `type` TINYINT UNSIGNED NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -157,9 +140,6 @@ CREATE TABLE IF NOT EXISTS `ga_events` (
 
 CREATE TABLE IF NOT EXISTS `ga_level_associate` (
   `id` INT NOT NULL AUTO_INCREMENT,
-  `levelid` INT NOT NULL DEFAULT 0,
-  `categoryid` INT NOT NULL DEFAULT 0,
-  `points` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -278,12 +258,6 @@ CREATE TABLE IF NOT EXISTS `mailtemplates` (
 
 CREATE TABLE IF NOT EXISTS `packages` (
   `packageid` INT NOT NULL AUTO_INCREMENT,
-  `name` VARCHAR(255) DEFAULT '',
-  `description` TEXT DEFAULT '',
-  `price` DECIMAL(18,2) NOT NULL DEFAULT 0,
-  `credits` INT NOT NULL DEFAULT 0,
-  `months` INT NOT NULL DEFAULT 0,
-  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
   PRIMARY KEY (`packageid`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -308,19 +282,11 @@ CREATE TABLE IF NOT EXISTS `tags` (
 
 CREATE TABLE IF NOT EXISTS `user_payments` (
   `id` BIGINT NOT NULL AUTO_INCREMENT,
-  `username` VARCHAR(255) DEFAULT '',
-  `packageid` INT NOT NULL DEFAULT 0,
-  `amount` DECIMAL(18,2) NOT NULL DEFAULT 0,
-  `added_date` DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
 CREATE TABLE IF NOT EXISTS `user_playlists` (
   `id` BIGINT NOT NULL AUTO_INCREMENT,
-  `username` VARCHAR(255) DEFAULT '',
-  `title` VARCHAR(255) DEFAULT '',
-  `description` TEXT DEFAULT '',
-  `added_date` DATETIME NULL DEFAULT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 
@@ -422,12 +388,6 @@ CREATE TABLE IF NOT EXISTS `privebex_tokens` (
 
 CREATE TABLE IF NOT EXISTS `wikis` (
   `id` INT NOT NULL AUTO_INCREMENT,
-  `title` VARCHAR(255) DEFAULT '',
-  `term` VARCHAR(255) DEFAULT '',
-  `description` TEXT DEFAULT '',
-  `username` VARCHAR(255) DEFAULT '',
-  `created_at` DATETIME NULL DEFAULT NULL,
-  `isenabled` TINYINT UNSIGNED NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_unicode_ci;
 

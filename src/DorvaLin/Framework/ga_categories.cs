@@ -1,13 +1,10 @@
 /*
- * One badge category: title, description and a type byte.
+ * A row of the ga_categories table; the code reads no column of it but its key.
  */
 namespace DorvaLin.Framework
 {
     public class ga_categories
     {
         public int id { get; set; }
-        public string title { get; set; }
-        public string description { get; set; }
-        public byte type { get; set; }
     }
 }

@@ -1,13 +1,10 @@
 /*
- * Associates a level with a category and the points it takes.
+ * A row of the ga_level_associate table; the code reads no column of it but its key.
  */
 namespace DorvaLin.Framework
 {
     public class ga_level_associate
     {
         public int id { get; set; }
-        public int levelid { get; set; }
-        public int categoryid { get; set; }
-        public int points { get; set; }
     }
 }

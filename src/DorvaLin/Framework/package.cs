@@ -1,17 +1,10 @@
 /*
- * One membership package: name, description, price, the credits and months it gives, and an
- * enabled byte.
+ * A row of the packages table; the code reads no column of it but its key.
  */
 namespace DorvaLin.Framework
 {
     public class package
     {
         public int packageid { get; set; }
-        public string name { get; set; }
-        public string description { get; set; }
-        public decimal price { get; set; }
-        public int credits { get; set; }
-        public int months { get; set; }
-        public byte isenabled { get; set; }
     }
 }

@@ -1,16 +1,10 @@
 /*
- * One payment by a user for a package: the amount and the date.
+ * A row of the user_payments table; the code reads no column of it but its key.
  */
 namespace DorvaLin.Framework
 {
-    using System;
-    
     public class user_payments
     {
         public long id { get; set; }
-        public string username { get; set; }
-        public int packageid { get; set; }
-        public decimal amount { get; set; }
-        public System.DateTime added_date { get; set; }
     }
 }
