@@ -7,6 +7,7 @@
 --   66 TokenBLL.isTokenEnabled (1 on), 67 VideoBLL.EnableHttpStreaming (1 on), 68 VideoBLL.GenerateBandwidthParam value,
 --   80 Galleries_Page_Size, 81 Video_Page_Size, 82 QA_Page_Size,
 --   90 MP4_240p_Settings, 91 MP4_480p_Settings, 92 MP4_720p_Settings, 93 MP4_1080p_Settings
+-- type 1: site settings; type 2: the encoding settings that /api/configuration/load_settings lists.
 SET NAMES utf8mb4;
 
 INSERT INTO `configurations` (`id`, `description`, `value`, `type`) VALUES
@@ -30,10 +31,10 @@ INSERT INTO `configurations` (`id`, `description`, `value`, `type`) VALUES
 (80, 'Galleries_Page_Size', '20', 1),
 (81, 'Video_Page_Size', '20', 1),
 (82, 'QA_Page_Size', '20', 1),
-(90, 'MP4_240p_Settings', '-s 426x240 -c:v libx264 -preset medium -crf 22 -b:v 300k -b:a 96k -profile:v baseline -level 3.0', 1),
-(91, 'MP4_480p_Settings', '-s 854x480 -c:v libx264 -preset medium -crf 22 -b:v 1000k -b:a 128k -profile:v main -level 3.1', 1),
-(92, 'MP4_720p_Settings', '-s 1280x720 -c:v libx264 -preset medium -crf 22 -b:v 2500k -b:a 128k -profile:v high -level 4.0', 1),
-(93, 'MP4_1080p_Settings', '-s 1920x1080 -c:v libx264 -preset medium -crf 22 -b:v 5000k -b:a 192k -profile:v high -level 4.1', 1);
+(90, 'MP4_240p_Settings', '-s 426x240 -c:v libx264 -preset medium -crf 22 -b:v 300k -b:a 96k -profile:v baseline -level 3.0', 2),
+(91, 'MP4_480p_Settings', '-s 854x480 -c:v libx264 -preset medium -crf 22 -b:v 1000k -b:a 128k -profile:v main -level 3.1', 2),
+(92, 'MP4_720p_Settings', '-s 1280x720 -c:v libx264 -preset medium -crf 22 -b:v 2500k -b:a 128k -profile:v high -level 4.0', 2),
+(93, 'MP4_1080p_Settings', '-s 1920x1080 -c:v libx264 -preset medium -crf 22 -b:v 5000k -b:a 192k -profile:v high -level 4.1', 2);
 
 INSERT INTO `mailtemplates` (`templatekey`, `description`, `tags`, `subjecttags`, `subject`, `contents`, `type`) VALUES
 ('CONTACTUS', 'Contact form message sent to the site admin', '[fullname] [phone] [email] [message]', '[fullname]',
