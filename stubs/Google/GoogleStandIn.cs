@@ -6,7 +6,6 @@
  * e-mail ann@example.com, name "ann Google", in the profile shape Microsoft.Owin.Security.Google
  * 3.0.1 and Cyronex.Auth.CustomGoogleProvider read (id, displayName, name, emails, image.url, gender).
  */
-using System;
 using System.Net;
 using System.Net.Http;
 using System.Text;

@@ -43,7 +43,7 @@ namespace Mandrill
                         mail.IsBodyHtml = true;
                         client.Send(mail);
                     }
-                    results.Add(new EmailResult { Email = to.Email, Status = "sent" });
+                    results.Add(new EmailResult());
                 }
             }
             return Task.FromResult(results);
@@ -74,8 +74,6 @@ namespace Mandrill.Models
 
     public class EmailResult
     {
-        public string Email { get; set; }
-        public string Status { get; set; }
     }
 }
 

@@ -1,5 +1,3 @@
-using System;
-
 namespace Cyronex.Entity
 {
     // Query options shared by every listing entity: ordering, paging and listing flags.
