@@ -222,18 +222,9 @@ namespace Cyronex.BLL
             if (!string.IsNullOrEmpty(entity.categories_str))
             {
                 // any of the comma-separated names, each matched as a whole item of gallery.categories
-                var param = Expression.Parameter(typeof(gallery), "p");
-                var column = Expression.Call(typeof(string).GetMethod("Concat", new[] { typeof(string), typeof(string), typeof(string) }),
-                    Expression.Constant(","), Expression.Property(param, "categories"), Expression.Constant(","));
-                Expression body = null;
-                foreach (var name in entity.categories_str.Split(','))
-                {
-                    if (name.Trim() == "") continue;
-                    Expression test = Expression.Call(column, typeof(string).GetMethod("Contains", new[] { typeof(string) }), Expression.Constant("," + name.Trim() + ","));
-                    body = body == null ? test : Expression.OrElse(body, test);
-                }
-                if (body != null)
-                    query = query.Where(Expression.Lambda<Func<gallery, bool>>(body, param));
+                var names = entity.categories_str.Split(',').Select(n => n.Trim()).Where(n => n != "").ToList();
+                if (names.Count > 0)
+                    query = PredicateBuilder.Like(query, new[] { "categories" }, names, ",");
             }
 
             // IndexOf, not Contains: the MySQL provider writes Contains' parameter into LIKE as literal text
@@ -248,21 +239,11 @@ namespace Cyronex.BLL
             if (entity.year > 0)
                 query = query.Where(p => p.added_date.Value.Year == entity.year);
 
-            DateTime from = DateTime.MinValue;
-            switch (entity.datefilter)
-            {
-                case 1:
-                    from = DateTime.Today;
-                    break;
-                case 2:
-                    from = DateTime.Today.AddDays(-7);
-                    break;
-                case 3:
-                    from = DateTime.Today.AddMonths(-1);
-                    break;
-            }
             if (entity.datefilter > 0)
+            {
+                DateTime from = VideoBLL.DateFrom(entity.datefilter, DateTime.Now);
                 query = query.Where(p => p.added_date >= from);
+            }
 
             return query;
         }

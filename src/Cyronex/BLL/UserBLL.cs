@@ -232,7 +232,7 @@ namespace Cyronex.BLL
             if (entity.username != "")
                 query = query.Where(p => p.username == entity.username);
             if (entity.term != "")
-                query = VideoBLL.Like(query, new[] { "username" }, new[] { entity.term });
+                query = PredicateBuilder.Like(query, new[] { "username" }, new[] { entity.term });
             if (entity.ispublic && !entity.nofilter)
                 query = query.Where(p => p.isenabled == 1);
             if (entity.datefilter > 0)

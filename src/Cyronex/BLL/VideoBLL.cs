@@ -6,6 +6,7 @@ using System.Text;
 using System.Xml;
 using DorvaLin.Framework;
 using Cyronex.Entity;
+using Cyronex.EntityFramework;
 using Cyronex.Utility;
 
 namespace Cyronex.BLL
@@ -79,7 +80,7 @@ namespace Cyronex.BLL
             if (entity.username != null && entity.username != "")
                 query = query.Where(p => p.username == entity.username);
             if (entity.tags != null && entity.tags != "")
-                query = Like(query, new[] { "tags" }, new[] { entity.tags });
+                query = PredicateBuilder.Like(query, new[] { "tags" }, new[] { entity.tags });
             if (entity.categories_str != null && entity.categories_str != "")
             {
                 // comma-joined ids from the advanced search, else a category name; each name matched
@@ -91,10 +92,10 @@ namespace Cyronex.BLL
                     List<short> ids = names.Select(c => short.Parse(c)).ToList();
                     names = pe.categories.Where(c => ids.Contains(c.id)).Select(c => c.title).ToList();
                 }
-                query = Like(query, new[] { "categories" }, names, ",");
+                query = PredicateBuilder.Like(query, new[] { "categories" }, names, ",");
             }
             if (entity.searchtype == 3 && entity.term != null && entity.term != "")
-                query = Like(query, new[] { "title", "description", "tags" }, new[] { entity.term });
+                query = PredicateBuilder.Like(query, new[] { "title", "description", "tags" }, new[] { entity.term });
             if (entity.month > 0 && entity.year > 0)
                 query = query.Where(p => p.date_added.Month == entity.month && p.date_added.Year == entity.year);
             if (entity.datefilter > 0)
@@ -103,23 +104,6 @@ namespace Cyronex.BLL
                 query = query.Where(p => p.date_added >= from);
             }
             return query;
-        }
-
-        // rows where a column (wrapped in sep) contains one of the texts (wrapped in sep). The texts go
-        // in as constants: this provider writes a parameter inside LIKE as the text '%p__linq__1%'.
-        public static IQueryable<T> Like<T>(IQueryable<T> query, string[] columns, IEnumerable<string> texts, string sep = "")
-        {
-            ParameterExpression p = Expression.Parameter(typeof(T), "p");
-            Expression body = Expression.Constant(false);
-            foreach (string column in columns)
-            {
-                Expression col = Expression.PropertyOrField(p, column);
-                if (sep != "")
-                    col = Expression.Call(typeof(string).GetMethod("Concat", new[] { typeof(string), typeof(string), typeof(string) }), Expression.Constant(sep), col, Expression.Constant(sep));
-                foreach (string text in texts)
-                    body = Expression.OrElse(body, Expression.Call(col, "Contains", null, Expression.Constant(sep + text + sep)));
-            }
-            return query.Where(Expression.Lambda<Func<T, bool>>(body, p));
         }
 
         // start of the date filter: 1 today, 2 the last seven days, 3 the last month

@@ -5,6 +5,7 @@
  * errors. The synchronous save also writes the error text to ErrorLgBLL before throwing.
  */
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Entity;
 using System.Linq;
@@ -50,6 +51,30 @@ namespace Cyronex.EntityFramework
             var invokedExpr = Expression.Invoke(expr2, expr1.Parameters.Cast<Expression>());
             return Expression.Lambda<Func<T, bool>>
                   (Expression.AndAlso(expr1.Body, invokedExpr), expr1.Parameters);
+        }
+
+        /// <summary>
+        /// Rows where a column (wrapped in sep) holds one of the texts (wrapped in sep). The MySQL provider
+        /// writes a parameter of Contains into LIKE as the text '%p__linq__1%', so this uses IndexOf, whose
+        /// texts still go to the server as parameters.
+        /// </summary>
+        public static IQueryable<T> Like<T>(IQueryable<T> query, string[] columns, IEnumerable<string> texts, string sep = "")
+        {
+            ParameterExpression p = Expression.Parameter(typeof(T), "p");
+            Expression body = Expression.Constant(false);
+            foreach (string column in columns)
+            {
+                Expression col = Expression.PropertyOrField(p, column);
+                if (sep != "")
+                    col = Expression.Call(typeof(string).GetMethod("Concat", new[] { typeof(string), typeof(string), typeof(string) }), Expression.Constant(sep), col, Expression.Constant(sep));
+                foreach (string text in texts)
+                {
+                    string value = sep + text + sep;
+                    Expression<Func<string>> parameter = () => value;
+                    body = Expression.OrElse(body, Expression.GreaterThanOrEqual(Expression.Call(col, "IndexOf", null, parameter.Body), Expression.Constant(0)));
+                }
+            }
+            return query.Where(Expression.Lambda<Func<T, bool>>(body, p));
         }
     }
 

@@ -46,7 +46,7 @@ namespace Cyronex.Utility
         public static string Return_FLV_Video_Url(string flv_url, string username)
         {
             if (flv_url == null || flv_url == "" || flv_url == "none")
-                return GetUrl() + "contents/member/" + username + "/flv";
+                return UrlConfig.Upload_URL(username, "flv");
             return flv_url;
         }
 
@@ -54,7 +54,7 @@ namespace Cyronex.Utility
         public static string Return_MP3_Audio_Url(string flv_url, string username)
         {
             if (flv_url == null || flv_url == "" || flv_url == "none")
-                return GetUrl() + "contents/member/" + username + "/audio";
+                return UrlConfig.Upload_URL(username, "audio");
             return flv_url;
         }
 
@@ -62,7 +62,7 @@ namespace Cyronex.Utility
         public static string Return_Video_Thumb_Url(string thumburl, string username)
         {
             if (thumburl == "" || thumburl == "none")
-                return GetUrl() + "contents/member/" + username + "/thumbs";
+                return UrlConfig.Upload_URL(username, "thumbs");
             return thumburl;
         }
     }

@@ -9,7 +9,7 @@ namespace Cyronex.Utility
                 return Config.GetUrl("assets/img/default_profile.gif");
             if (picturename.StartsWith("http"))
                 return picturename;
-            return Config.GetUrl("contents/member/" + username + "/thumbs/" + picturename);
+            return UrlConfig.Upload_URL(username, "thumbs") + "/" + picturename;
         }
     }
 }
