@@ -54,6 +54,13 @@ namespace DorvaLin.Tests
             Assert.Contains(video, site.Get("/albums/videos/category/" + c));
             Assert.DoesNotContain(photo, site.Body);
             Assert.Contains("No record found", site.Get("/albums/photos/category/" + Site.Unique("none")));
+            // the placeholder images that lists and album pages link
+            Assert.Contains("src=\"" + Site.Url + "/assets/images/default.png\"", site.Get("/albums/photos"));
+            foreach (var image in new[] { "images/default.png", "images/video-thumbnail.jpg", "img/dmember.png", "img/default_profile.gif" })
+            {
+                site.Get("/assets/" + image);
+                Assert.Equal(HttpStatusCode.OK, site.Status);
+            }
         }
 
         [Fact]
@@ -136,7 +143,7 @@ namespace DorvaLin.Tests
         {
             string tag = Site.Unique("tg");
             string tagged = Album(Site.Unique("Tagged"), 0, tags: "sea, " + tag + ", sky");
-            string other = Album(Site.Unique("Other"), 0, tags: "sea");
+            string other = Album(Site.Unique("Other"), 0, tags: "sea,acid" + tag);
             var body = site.Get("/albums/photos/tag/" + tag);
             Assert.Contains(tagged, body);
             Assert.DoesNotContain(other, body);

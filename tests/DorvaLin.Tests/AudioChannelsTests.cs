@@ -76,11 +76,12 @@ namespace DorvaLin.Tests
             string u = Site.Unique("at"), cat = "0c" + u, other = u + "other";
             for (int i = 0; i < 21; i++) Audio(u, u + "t" + i, daysAgo: i, tags: "music, " + u);
             Audio(u, u + "incat", cats: "jazz," + cat + ",rock");
-            Audio(u, other, cats: "jazz", tags: "music");
+            Audio(u, other, cats: "jazz", tags: "music," + u + "fall");
             Site.Sql("insert into categories (title, parentid, type, status, priority, mode, records) values (@p0, 0, 0, 1, 0, 0, 1)", cat);
             var s = new Site();
             var page = s.Get("/audio/tag/" + u);
             Assert.Equal(20, Count(page, u + "t"));
+            Assert.DoesNotContain(other, page);
             Assert.Contains("/audio/tag/" + u + "/2/", page);
             Assert.Equal(1, Count(s.Get("/audio/tag/" + u + "/2"), u + "t"));
             Assert.Contains("No record found.", s.Get("/audio/tag/" + u + "none"));
@@ -104,6 +105,7 @@ namespace DorvaLin.Tests
             var page = s.Get("/audio/archive/march/2001");
             Assert.Contains(u + "march", page);
             Assert.DoesNotContain(u + "april", page);
+            Assert.DoesNotContain(u + "march", s.Get("/audio/archive/smarch/2002"));
             string month = DateTime.Now.ToString("MMMM", System.Globalization.CultureInfo.InvariantCulture).ToLower();
             Assert.Contains("/audio/archive/" + month + "/" + DateTime.Now.Year, s.Get("/audio/archive"));
             Assert.Contains("/audio/archive/" + month + "/" + DateTime.Now.Year, s.Get("/audio/archivelist"));
@@ -136,6 +138,7 @@ namespace DorvaLin.Tests
             var page = s.Open(new Uri(s.Location).PathAndQuery);
             Assert.Contains("song " + u, page);
             Assert.DoesNotContain("hidden " + u, page);
+            Assert.Contains("href=\"/audio/added/today\"", page);
             Site.Sql("delete from videos where username = @p0", u);
         }
 
@@ -176,6 +179,7 @@ namespace DorvaLin.Tests
             {
                 var xml = new XmlDocument();
                 xml.LoadXml(s.Get(feed));
+                Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", s.Body);
                 Assert.Contains(u + "public", xml.OuterXml);
                 Assert.DoesNotContain(u + "hidden", xml.OuterXml);
             }

@@ -21,6 +21,12 @@ namespace DorvaLin.Tests
             Assert.Equal(HttpStatusCode.Redirect, site.Status);
             Assert.Equal(Site.Url + "/", site.Location);
             Assert.Contains("(France)", site.Get("/"));
+            // a language that names no culture leaves the default one, and another switch still works
+            site.Get("/?lng=fr_FR");
+            Assert.Contains("(United States)", site.Get("/"));
+            site.Get("/?lng=fr");
+            site.Get("/?lng=en-US");
+            Assert.Contains("(United States)", site.Get("/"));
 
             site.Get("/?theme=dark");
             Assert.Equal(HttpStatusCode.Redirect, site.Status);

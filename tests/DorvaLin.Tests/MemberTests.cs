@@ -176,6 +176,15 @@ namespace DorvaLin.Tests
             Assert.Contains("Your password has been updated.", site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery));
             SignIn(name, "newpass9");
             SignIn(name, "secret1", false);
+
+            // the same by e-mail
+            site.Post("/login/forgot", Form("UserName", name + "@example.com"), "/login/forgot");
+            Assert.Equal("/login/forgot?status=sent", site.Location);
+            link = MailLink(name + "@example.com", "/login/updatepass?u=" + name + "@");
+            site.Post(link, Form("UserName", name + "@example.com", "Password", "mailpass9"), link);
+            Assert.EndsWith("/login?status=pchanged", site.Location);
+            SignIn(name, "mailpass9");
+            SignIn(name, "newpass9", false);
         }
 
         // Challenge, then the callback as Google would call it (through the stand-in); returns the page reached.
@@ -209,6 +218,11 @@ namespace DorvaLin.Tests
             SignUp(local);
             Site.Sql("UPDATE users SET email=@p1 WHERE username=@p0", local, local + "x@example.com");
             Assert.Contains("already exists", GoogleSignIn(new Site(), local + "x"));
+            // a refused sign-in goes back to the sign-up page
+            var refused = new Site();
+            refused.Post("/signup/ExternalLogin", Form("provider", "Google"), "/login");
+            string state = Regex.Match(refused.Location, "[?&]state=([^&]+)").Groups[1].Value;
+            Assert.Contains("<title>Sign up", refused.Open("/signin-google?error=access_denied&state=" + state));
         }
     }
 }

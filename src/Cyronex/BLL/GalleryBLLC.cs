@@ -227,10 +227,11 @@ namespace Cyronex.BLL
                     query = PredicateBuilder.Like(query, new[] { "categories" }, names, ",");
             }
 
-            // IndexOf, not Contains: the MySQL provider writes Contains' parameter into LIKE as literal text
+            // a whole tag of the comma list, stored with or without a space after the comma
             if (!string.IsNullOrEmpty(entity.tags))
-                query = query.Where(p => p.tags.IndexOf(entity.tags) >= 0);
+                query = PredicateBuilder.Like(query, new[] { "tags" }, new[] { entity.tags, " " + entity.tags }, ",");
 
+            // IndexOf, not Contains: the MySQL provider writes Contains' parameter into LIKE as literal text
             if (!string.IsNullOrEmpty(entity.term))
                 query = query.Where(p => p.title.IndexOf(entity.term) >= 0 || p.tags.IndexOf(entity.term) >= 0 || p.description.IndexOf(entity.term) >= 0);
 

@@ -11,27 +11,27 @@ namespace Cyronex.BLL
     public class UserBLL
     {
 
-        // check validation key of user
+        // check validation key of user (found by user name or e-mail)
         public bool Check_Key(string username, string key)
         {
 
             using (var m = new mvcportalEntities())
             {
 
-                return m.users.Where(p => p.username == username && p.val_key == key).Any();
+                return m.users.Where(p => (p.username == username || p.email == username) && p.val_key == key).Any();
 
             }
 
         }
 
-        // update one field (column name, any case) of a user
+        // update one field (column name, any case) of a user (found by user name or e-mail)
         public static void Update_Field_V3(string username, string field, object value)
         {
 
             using (var m = new mvcportalEntities())
             {
 
-                var item = m.users.Where(p => p.username == username).FirstOrDefault();
+                var item = m.users.Where(p => p.username == username || p.email == username).FirstOrDefault();
                 if (item != null)
                 {
                     m.Entry(item).Property(field.ToLower()).CurrentValue = value;
@@ -95,14 +95,14 @@ namespace Cyronex.BLL
 
         }
 
-        // true when the user name is taken
+        // true when an account has this user name or e-mail
         public bool Check_UserName(string username)
         {
 
             using (var m = new mvcportalEntities())
             {
 
-                return m.users.Where(p => p.username == username).Any();
+                return m.users.Where(p => p.username == username || p.email == username).Any();
 
             }
 

@@ -80,7 +80,7 @@ namespace Cyronex.BLL
             if (entity.username != null && entity.username != "")
                 query = query.Where(p => p.username == entity.username);
             if (entity.tags != null && entity.tags != "")
-                query = PredicateBuilder.Like(query, new[] { "tags" }, new[] { entity.tags });
+                query = PredicateBuilder.Like(query, new[] { "tags" }, new[] { entity.tags, " " + entity.tags }, ",");
             if (entity.categories_str != null && entity.categories_str != "")
             {
                 // comma-joined ids from the advanced search, else a category name; each name matched
@@ -96,8 +96,10 @@ namespace Cyronex.BLL
             }
             if (entity.searchtype == 3 && entity.term != null && entity.term != "")
                 query = PredicateBuilder.Like(query, new[] { "title", "description", "tags" }, new[] { entity.term });
-            if (entity.month > 0 && entity.year > 0)
-                query = query.Where(p => p.date_added.Month == entity.month && p.date_added.Year == entity.year);
+            if (entity.month > 0)
+                query = query.Where(p => p.date_added.Month == entity.month);
+            if (entity.year > 0)
+                query = query.Where(p => p.date_added.Year == entity.year);
             if (entity.datefilter > 0)
             {
                 DateTime from = DateFrom(entity.datefilter, DateTime.Now);
@@ -138,8 +140,8 @@ namespace Cyronex.BLL
 
         public static string generateATOM(VideoEntity entity, string url)
         {
-            StringBuilder str = new StringBuilder();
-            using (XmlWriter writer = XmlWriter.Create(str, new XmlWriterSettings { Indent = true }))
+            var str = new System.IO.MemoryStream();
+            using (XmlWriter writer = XmlWriter.Create(str, new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) }))
             {
                 writer.WriteStartElement("feed", "http://www.w3.org/2005/Atom");
                 writer.WriteElementString("title", Cyronex.Settings.Site_Settings.Page_Caption);
@@ -165,14 +167,14 @@ namespace Cyronex.BLL
                 }
                 writer.WriteEndElement();
             }
-            return str.ToString();
+            return Encoding.UTF8.GetString(str.ToArray());
         }
 
         public static string generateRSS(VideoEntity entity)
         {
             string url = Config.GetUrl(entity.type == 1 ? "audio/" : "videos/");
-            StringBuilder str = new StringBuilder();
-            using (XmlWriter writer = XmlWriter.Create(str, new XmlWriterSettings { Indent = true }))
+            var str = new System.IO.MemoryStream();
+            using (XmlWriter writer = XmlWriter.Create(str, new XmlWriterSettings { Indent = true, Encoding = new UTF8Encoding(false) }))
             {
                 writer.WriteStartElement("rss");
                 writer.WriteAttributeString("version", "2.0");
@@ -193,7 +195,7 @@ namespace Cyronex.BLL
                 writer.WriteEndElement();
                 writer.WriteEndElement();
             }
-            return str.ToString();
+            return Encoding.UTF8.GetString(str.ToArray());
         }
 
         // "1": serve mp4 files through /stream/stream.ashx

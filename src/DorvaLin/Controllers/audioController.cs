@@ -726,7 +726,7 @@ namespace DorvaLin.Controllers
                 {
                     isListStatus = true,
                     isListNav = true,
-                    Navigation = prepareFilterLinks(defaultUrl, var_navSelectedOrder, var_navSelectedFilter),
+                    Navigation = prepareFilterLinks("/audio/", var_navSelectedOrder, var_navSelectedFilter),
                     QueryOptions = new VideoEntity()
                 {                        
                         type = MediaType,

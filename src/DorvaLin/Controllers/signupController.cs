@@ -329,7 +329,7 @@ namespace DorvaLin.Controllers
             var loginInfo = await AuthenticationManager.GetExternalLoginInfoAsync();
             if (loginInfo == null)
             {
-                return RedirectToAction("Register", new { Error = "Unable to authenticate with external login." });
+                return RedirectToAction("Index", new { Error = "Unable to authenticate with external login." });
             }
 
             string Email = loginInfo.Email;
@@ -419,7 +419,7 @@ namespace DorvaLin.Controllers
             var loginInfo = AuthenticationManager.GetExternalLoginInfo();
             if (loginInfo == null || loginInfo.ExternalIdentity == null)
             {
-                return RedirectToAction("Register", new { Error = "Unable to authenticate with external login." });
+                return RedirectToAction("Index", new { Error = "Unable to authenticate with external login." });
             }
 
             string externalIssuer = null;
