@@ -187,13 +187,14 @@ namespace DorvaLin.Tests
             SignIn(name, "newpass9", false);
         }
 
-        // Challenge, then the callback as Google would call it (through the stand-in); returns the page reached.
-        static string GoogleSignIn(Site site, string code)
+        // Challenge, then the callback as Google would call it (through the stand-in) with its query, "code=..." or
+        // "error=..."; returns the page reached.
+        static string GoogleSignIn(Site site, string query)
         {
             site.Post("/signup/ExternalLogin", Form("provider", "Google"), "/login");
             Assert.Contains("accounts.google.com", site.Location);
             string state = Uri.UnescapeDataString(Regex.Match(site.Location, "[?&]state=([^&]+)").Groups[1].Value);
-            site.Get("/signin-google?code=" + code + "&state=" + Uri.EscapeDataString(state));
+            site.Get("/signin-google?" + query + "&state=" + Uri.EscapeDataString(state));
             Assert.Contains("/signup/googleredirect", site.Location);
             return site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery);
         }
@@ -203,7 +204,7 @@ namespace DorvaLin.Tests
         {
             string code = Site.Unique("g"), name = Site.Unique("gu");
             var site = new Site();
-            Assert.Contains("Complete your registration", GoogleSignIn(site, code));
+            Assert.Contains("Complete your registration", GoogleSignIn(site, "code=" + code));
             Assert.Contains(code + "@example.com", site.Body);
             site.Post("/signup/extregistration", Form("UserName", name, "GivenName", code, "SurName", "Google"));
             Assert.Equal("/account/?status=success", site.Location);
@@ -211,18 +212,15 @@ namespace DorvaLin.Tests
             Assert.Contains(name, site.Open("/account"));
 
             var again = new Site();
-            GoogleSignIn(again, code);
+            GoogleSignIn(again, "code=" + code);
             Assert.Contains(name, again.Open("/account"));
             // an e-mail registered with a password is told to sign in normally
             string local = Site.Unique("loc");
             SignUp(local);
             Site.Sql("UPDATE users SET email=@p1 WHERE username=@p0", local, local + "x@example.com");
-            Assert.Contains("already exists", GoogleSignIn(new Site(), local + "x"));
+            Assert.Contains("already exists", GoogleSignIn(new Site(), "code=" + local + "x"));
             // a refused sign-in goes back to the sign-up page
-            var refused = new Site();
-            refused.Post("/signup/ExternalLogin", Form("provider", "Google"), "/login");
-            string state = Regex.Match(refused.Location, "[?&]state=([^&]+)").Groups[1].Value;
-            Assert.Contains("<title>Sign up", refused.Open("/signin-google?error=access_denied&state=" + state));
+            Assert.Contains("<title>Sign up", GoogleSignIn(new Site(), "error=access_denied"));
         }
     }
 }
