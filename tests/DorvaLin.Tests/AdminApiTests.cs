@@ -9,7 +9,7 @@ namespace DorvaLin.Tests
     // The admin front end's JSON api: each call posts a JSON body and reads JSON back.
     public class AdminApiTests
     {
-        readonly Site site = new Site();
+        readonly Site site = Site.SignedIn(Site.Unique("adm"), 1);
 
         JToken Post(string path, string json)
         {
@@ -45,6 +45,10 @@ namespace DorvaLin.Tests
                 Assert.Equal(caption + "x", (string)Post("/admin/config/load", "")["lstInfo"].First(i => (int)i["id"] == 1)["value"]);
                 Assert.Contains("<title>" + caption + "x</title>", site.Get("/"));
                 Assert.Equal("Invalid input sent", (string)Post("/admin/config/proc", "")["msg"]);
+                // not for a visitor or a member
+                foreach (var other in new[] { new Site(), Site.SignedIn(Site.Unique("mem")) })
+                    foreach (var path in new[] { "/admin/config/load", "/api/configuration/load" })
+                        Assert.DoesNotContain(caption, other.PostJson(path, ""));
             }
             finally
             {
@@ -71,6 +75,8 @@ namespace DorvaLin.Tests
 
             Post("/api/ads/action", "[{\"adid\":" + adid + ",\"actionstatus\":\"delete\"}]");
             Assert.Equal(0L, Id("select count(*) from advertisements where adid = @p0", adid));
+            new Site().PostJson("/api/ads/proc", "{\"adid\":0,\"name\":\"" + name + "\",\"adscript\":\"s1\",\"type\":1}");
+            Assert.Equal(0L, Id("select count(*) from advertisements where name = @p0", name));
         }
 
         [Fact]
@@ -88,6 +94,8 @@ namespace DorvaLin.Tests
             Assert.Equal("success", (string)other["status"]);
 
             Post("/api/dictionary/proc", "{\"id\":" + id + ",\"value\":\"" + word + "b\",\"type\":1}");
+            // saved again with its value unchanged
+            Assert.Equal("success", (string)Post("/api/dictionary/proc", "{\"id\":" + id + ",\"value\":\"" + word + "b\",\"type\":1}")["status"]);
             Assert.Equal(word + "b", (string)Post("/api/dictionary/getinfo", "[{\"id\":" + id + "}]")["model"]["value"]);
 
             Post("/api/dictionary/action", "[{\"id\":" + id + ",\"actionstatus\":\"delete\"},{\"id\":" + (int)other["item"]["id"] + ",\"actionstatus\":\"delete\"}]");
@@ -223,12 +231,15 @@ namespace DorvaLin.Tests
             var perms = Post("/api/rolepermission/load", "{\"roleid\":" + roleid + ",\"order\":\"id\",\"direction\":\"asc\",\"pagesize\":1,\"pagenumber\":2}");
             Assert.Equal(2, (int)perms["length"]);
             Assert.Equal(oid2, (int)perms["total"][0]["objectid"]);
+            // no order given
+            Assert.Equal(oid2, (int)Post("/api/rolepermission/load", "{\"roleid\":" + roleid + ",\"pagesize\":1,\"pagenumber\":2}")["total"][0]["objectid"]);
 
             Post("/api/role/action", "[{\"id\":" + roleid + ",\"actionstatus\":\"delete\"}]");
             Assert.Equal("No Record Found", (string)Post("/api/role/getinfo", "{\"id\":" + roleid + "}")["message"]);
             Assert.Equal(0L, Id("select count(*) from privebex_rolepermissions where roleid = @p0", roleid));
             Post("/api/roleobject/action", "[{\"id\":" + oid1 + ",\"actionstatus\":\"delete\"},{\"id\":" + oid2 + ",\"actionstatus\":\"delete\"}]");
             Assert.Equal(0L, Id("select count(*) from privebex_roleobjects where id in (@p0, @p1)", oid1, oid2));
+            Assert.Equal("No record found", (string)Post("/api/roleobject/getinfo", "[{\"id\":" + oid1 + "}]")["message"]);
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace DorvaLin.Tests
             }
         }
 
-        string Upload(string user, string name)
+        string Upload(Site owner, string user, string name)
         {
             var form = new MultipartFormDataContent();
             form.Add(new StringContent(name), "name");
@@ -55,7 +55,7 @@ namespace DorvaLin.Tests
             form.Add(new ByteArrayContent(Png()), "file", name);
             var req = new HttpRequestMessage(HttpMethod.Post, Site.Url + "/api/album/uploads") { Content = form };
             req.Headers.Add("UName", user);
-            var r = JToken.Parse(site.Send(req));
+            var r = JToken.Parse(owner.Send(req));
             Assert.Equal("OK", (string)r["msg"]);
             return (string)r["file_name"];
         }
@@ -65,15 +65,19 @@ namespace DorvaLin.Tests
         {
             string user = Site.Unique("al"), title = Site.Unique("Trip ");
             string dir = PhotosDir(user);
+            var owner = Site.SignedIn(user);
             Directory.CreateDirectory(Path.Combine(dir, "thumbs"));
             Directory.CreateDirectory(Path.Combine(dir, "midthumbs"));
             var files = new List<string>();
-            for (int i = 0; i < 3; i++) files.Add(Upload(user, "p" + i + ".png"));
+            for (int i = 0; i < 3; i++) files.Add(Upload(owner, user, "p" + i + ".png"));
             foreach (var f in files)
                 foreach (var sub in new[] { "", "thumbs", "midthumbs" })
                     Assert.True(File.Exists(Path.Combine(dir, sub, f)), sub + "/" + f);
 
-            Assert.Equal("success", (string)Api("removefile", "[{\"username\":\"" + user + "\",\"picturename\":\"" + files[2] + "\"}]")["status"]);
+            string remove = "[{\"username\":\"" + user + "\",\"picturename\":\"" + files[2] + "\"}]";
+            Assert.Contains("Permission denied", Site.SignedIn(Site.Unique("mem")).PostJson("/api/album/removefile", remove));
+            Assert.True(File.Exists(Path.Combine(dir, files[2])));
+            Assert.Contains("success", owner.PostJson("/api/album/removefile", remove));
             foreach (var sub in new[] { "", "thumbs", "midthumbs" })
                 Assert.False(File.Exists(Path.Combine(dir, sub, files[2])));
 

@@ -77,7 +77,7 @@ namespace DorvaLin.Tests
             for (int i = 0; i < 21; i++) Audio(u, u + "t" + i, daysAgo: i, tags: "music, " + u);
             Audio(u, u + "incat", cats: "jazz," + cat + ",rock");
             Audio(u, other, cats: "jazz", tags: "music," + u + "fall");
-            Site.Sql("insert into categories (title, parentid, type, status, priority, mode, records) values (@p0, 0, 0, 1, 0, 0, 1)", cat);
+            Site.Sql("insert into categories (title, parentid, type, status, priority, mode, records) values (@p0, 0, 7, 1, 0, 0, 1)", cat); // 7: audio
             var s = new Site();
             var page = s.Get("/audio/tag/" + u);
             Assert.Equal(20, Count(page, u + "t"));

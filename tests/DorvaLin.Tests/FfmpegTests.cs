@@ -83,8 +83,8 @@ namespace DorvaLin.Tests
         [Fact]
         public void UploadWritesOneOrTwoChunksAndRefusesNoFile()
         {
-            var site = new Site();
             string user = Member();
+            var site = Site.SignedIn(user);
             byte[] video = File.ReadAllBytes(Clip(Path.Combine(Folder(user, "flv"), "src.mp4"), 2));
             string body = Upload(site, user, "My Clip.mp4", null, video);
             Assert.Equal("OK", Field(body, "result"));
@@ -98,6 +98,11 @@ namespace DorvaLin.Tests
             Assert.Equal(video, File.ReadAllBytes(Path.Combine(Folder(user, "default"), "two.mp4")));
 
             Assert.Equal("failed", Field(Upload(site, user, "none.mp4", 0, null), "result"));
+            // not a media file, or into another member's folder
+            Assert.Equal("Error", Field(Upload(site, user, "page.html", null, video), "status"));
+            Assert.Equal("Error", Field(Upload(Site.SignedIn(Site.Unique("ff")), user, "other.mp4", null, video), "status"));
+            Assert.False(File.Exists(Path.Combine(Folder(user, "default"), "page.html")));
+            Assert.False(File.Exists(Path.Combine(Folder(user, "default"), "other.mp4")));
         }
 
         // encode, then status until 100, validate, results (MP4 buffering and 15 thumbs).
@@ -155,10 +160,10 @@ namespace DorvaLin.Tests
             File.WriteAllText(Path.Combine(flv, "done.avi"), "source");
             string body = new Site().PostJson("/api/ffmpeg/published", "[{\"username\":\"" + user + "\",\"filename\":\"done.mp4\",\"sfle\":\"done.avi\",\"errorcode\":\"0\",\"duration\":\"00:00:06\",\"durationsec\":\"6\"},"
                 + "{\"username\":\"" + user + "\",\"filename\":\"gone.mp4\",\"sfle\":\"gone.avi\",\"errorcode\":\"0\"}]");
-            Assert.Contains("\"message\":\"File processed successfully\",\"publishedfile\":\"done.mp4\"", body);
             Assert.Contains("\"message\":\"published file not found\",\"publishedfile\":\"gone.mp4\"", body);
             var left = Directory.GetFiles(flv).Select(Path.GetFileName).ToList();
             Assert.Single(left);
+            Assert.Contains("\"message\":\"File processed successfully\",\"publishedfile\":\"" + left[0] + "\"", body);
             Assert.Equal(".mp4", Path.GetExtension(left[0]));
             Assert.Equal("video", File.ReadAllText(Path.Combine(flv, left[0])));
         }

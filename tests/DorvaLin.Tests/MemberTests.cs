@@ -99,7 +99,14 @@ namespace DorvaLin.Tests
             finally { Site.Sql("DELETE FROM dictionaries WHERE value=@p0", restricted); }
             Assert.Contains("The Email field is required.", site.Post("/signup", Form("UserName", Site.Unique("o"), "Password", "x1234"), "/signup"));
             Assert.Equal(0, Convert.ToInt32(Site.Scalar("SELECT COUNT(*) FROM users WHERE username=@p0", restricted.ToLower())));
-            WithSetting(21, "0", () => Assert.Contains("Registration is closed.", site.Get("/signup")));
+            WithSetting(21, "0", () =>
+            {
+                Assert.Contains("Registration is closed.", site.Get("/signup"));
+                // the form posted directly is refused too
+                string closed = Site.Unique("cls");
+                Assert.Contains("Registration is closed.", site.Post("/signup", Form("UserName", closed, "Email", closed + "@example.com", "Password", "x1234"), "/login"));
+                Assert.Equal(0, Convert.ToInt32(Site.Scalar("SELECT COUNT(*) FROM users WHERE username=@p0", closed)));
+            });
         }
 
         [Fact]
@@ -120,6 +127,9 @@ namespace DorvaLin.Tests
             // ReturnUrl is followed
             site.Post("/login?ReturnUrl=%2Fsignup", Form("UserName", name, "Password", "secret1"), "/login?ReturnUrl=%2Fsignup");
             Assert.Equal("/signup", site.Location);
+            // a ReturnUrl to another site is not followed
+            site.Post("/login?ReturnUrl=http%3A%2F%2Fexample.com%2F", Form("UserName", name, "Password", "secret1"), "/login?ReturnUrl=http%3A%2F%2Fexample.com%2F");
+            Assert.EndsWith("/account/", site.Location);
         }
 
         [Fact]
@@ -176,11 +186,14 @@ namespace DorvaLin.Tests
             Assert.Contains("Your password has been updated.", site.Open(new Uri(new Uri(Site.Url), site.Location).PathAndQuery));
             SignIn(name, "newpass9");
             SignIn(name, "secret1", false);
+            // the used link does not reset again
+            site.Post(link, Form("UserName", name, "Password", "again99"), "/login/forgot");
+            Assert.EndsWith("/login/forgot?status=invalid", site.Location);
 
             // the same by e-mail
             site.Post("/login/forgot", Form("UserName", name + "@example.com"), "/login/forgot");
             Assert.Equal("/login/forgot?status=sent", site.Location);
-            link = MailLink(name + "@example.com", "/login/updatepass?u=" + name + "@");
+            link = MailLink(name + "@example.com", "/login/updatepass?u=" + name + "%40");
             site.Post(link, Form("UserName", name + "@example.com", "Password", "mailpass9"), link);
             Assert.EndsWith("/login?status=pchanged", site.Location);
             SignIn(name, "mailpass9");

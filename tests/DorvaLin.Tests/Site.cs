@@ -99,6 +99,15 @@ namespace DorvaLin.Tests
                 .Select(f => File.ReadAllText(f.FullName)).FirstOrDefault(t => t.Contains("To: " + to));
         }
 
+        // A browser signed in as a new account (type 1: admin) with a plain-text password.
+        public static Site SignedIn(string name, int type = 0)
+        {
+            Sql("INSERT INTO users (username, email, password, type, isenabled) VALUES (@p0, @p1, 'pass12', @p2, 1)", name, name + "@example.com", type);
+            var site = new Site();
+            site.Post("/login", new Dictionary<string, string> { { "UserName", name }, { "Password", "pass12" } }, "/login");
+            return site;
+        }
+
         public static string Unique(string prefix)
         {
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -53,13 +53,13 @@ namespace Cyronex.BLL
 
         }
 
-        // true when the value already exists for this type
-        public static bool CheckValue(string value, int type)
+        // true when the value already exists for this type in another item than id
+        public static bool CheckValue(string value, int type, int id = 0)
         {
 
             using (var m = new mvcportalEntities())
             {
-                return m.dictionaries.Where(p => p.value == value && p.type == type).Any();
+                return m.dictionaries.Where(p => p.value == value && p.type == type && p.id != id).Any();
             }
 
         }

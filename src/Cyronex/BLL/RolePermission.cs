@@ -239,6 +239,8 @@ namespace Cyronex.BLL
         // order by
         private static IQueryable<RoleObjectPermission> OrderBy(IQueryable<RoleObjectPermission> query, RoleDPermissionEntity entity)
         {
+            // id ascending unless the order says otherwise: Skip needs an ordered query
+            query = query.OrderBy(p => p.permission.id);
 
             if (entity.order != "")
             {

@@ -10,8 +10,8 @@ namespace Cyronex.BLL
     public class TagsBLL
     {
 
-        // add tag
-        public static void Add(string tagname, int type, int records, string term)
+        // add tag, returns its id
+        public static int Add(string tagname, int type, int records, string term)
         {
 
             using (var m = new mvcportalEntities())
@@ -27,6 +27,7 @@ namespace Cyronex.BLL
 
                 m.Entry(item).State = System.Data.Entity.EntityState.Added;
                 DataBLL.SaveChanges(m);
+                return item.tagid;
 
             }
 

@@ -62,7 +62,7 @@ namespace Cyronex.SES
                 MailerObj.UseDefaultCredentials = false;
                 MailerObj.Credentials = new NetworkCredential(Config.UserName, Config.Password);
                 // Sending is synchronous, and an SmtpException from the server reaches the caller.
-                MailerObj.Send(mailobj);
+                using (MailerObj) using (mailobj) MailerObj.Send(mailobj);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Cyronex.SES
                 MailerObj.EnableSsl = true;
                 MailerObj.UseDefaultCredentials = false;
                 MailerObj.Credentials = new NetworkCredential(Config.UserName, Config.Password);
-                MailerObj.Send(mailobj);
+                using (MailerObj) using (mailobj) MailerObj.Send(mailobj);
             }
         }
 

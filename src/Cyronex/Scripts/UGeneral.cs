@@ -123,9 +123,8 @@ namespace Cyronex.Scripts
                             // and the result links music, news and sport.
                             if (catnames[icat].ToString().Length > 3)
                             {
-                                // The separator depends on the entry's index, not on whether a
-                                // link has already been written.
-                                if (icat > 0)
+                                // A separator goes before every link but the first one written.
+                                if (sb.Length > 0)
                                     sb.AppendLine(", ");
 
                                 // The untrimmed name goes into PrepareUrl and the title, and only
@@ -186,7 +185,7 @@ namespace Cyronex.Scripts
                         {
                             if (catnames[icat].ToString().Length > 3)
                             {
-                                if (icat > 0)
+                                if (sb.Length > 0)
                                     sb.AppendLine(", ");
                                 // The untrimmed tag is passed to TagUrlConfig.PrepareUrl and the
                                 // title. Only the link text is trimmed and HTML-encoded.
@@ -379,10 +378,9 @@ namespace Cyronex.Scripts
                 if (attr.size != "")
                     size = attr.size;
 
-                // The file value is the URL-encoded thumburl, not the computed path, so an empty
-                // thumburl sends an empty file with cloud=0. The username is appended without
-                // encoding.
-                img_str.Append(Config.GetUrl("videos/resize?u=" + username + "&file=" + HttpContext.Current.Server.UrlEncode(thumburl) + "&cloud=" + cloud + "&size=" + size));
+                // The file value is the URL-encoded save_url, so an empty thumburl sends the
+                // computed thumb folder with cloud=0. The username is appended without encoding.
+                img_str.Append(Config.GetUrl("videos/resize?u=" + username + "&file=" + HttpContext.Current.Server.UrlEncode(save_url) + "&cloud=" + cloud + "&size=" + size));
             }
             
             return img_str.ToString();

@@ -129,5 +129,11 @@ namespace Cyronex.Utility
                 return false;
         }
 
+        // true when the signed-in user is the member of this user name (any case) or an admin
+        public static bool isOwner(ClaimsPrincipal user, string username)
+        {
+            return user != null && user.Identity.IsAuthenticated && (string.Equals(user.Identity.Name, username, System.StringComparison.OrdinalIgnoreCase) || isAdmin(user));
+        }
+
     }
 }

@@ -23,7 +23,7 @@ namespace Cyronex.Utility
         }
 
         /// <summary>
-        /// With fewer pages than Total_Links every page is listed; otherwise the window spans
+        /// With no more pages than Total_Links every page is listed; otherwise the window spans
         /// floor(Total_Links/2) pages on each side of SelectedPage, so an odd Total_Links gives
         /// exactly that many links.
         /// </summary>
@@ -33,7 +33,7 @@ namespace Cyronex.Utility
             int i = 0;
             int x = 0;
             ArrayList rslt = new ArrayList();
-            if (TotalPages < Total_Links)
+            if (TotalPages <= Total_Links)
             {
                 for (i = 1; i <= TotalPages; i++)
                 {

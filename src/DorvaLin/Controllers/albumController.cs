@@ -144,9 +144,12 @@ namespace DorvaLin.Controllers
                 // Others
                 int type = 0;
                 // type is 0 for video albums and 1 for audio albums (album type 2). The first item
-                // is looked up only when no mediaid was given and total_photos is above 0.
+                // is looked up when no mediaid was given, or it names no media item, and
+                // total_photos is above 0.
                 if (album.Data.type == 2)
                     type = 1;
+                if (mediaid.HasValue && VideoBLL.LoadItems(new VideoEntity() { videoid = mediaid.Value, nofilter = true, loadall = true }).Count == 0)
+                    mediaid = null;
                 if (!mediaid.HasValue && album.Data.total_photos > 0)
                 {
                     mediaid = VideoBLL.Get_Album_Media(pid.Value, type);
@@ -163,8 +166,7 @@ namespace DorvaLin.Controllers
                 {
                     
                     album.VideoPreview.isExist = true;
-                    // Every line below reads Data[0], so this relies on the lookup returning at
-                    // least one row for the chosen media id.
+                    // Every line below reads Data[0]; the media id was checked to exist above.
                     album.VideoPreview.Data = VideoBLL.LoadItems(new VideoEntity() { videoid = mediaid.Value, nofilter = true, loadall = true });
 
                     string mp4 = "", thumb_url = "";

@@ -518,7 +518,7 @@ namespace DorvaLin.Controllers
         public ActionResult categories(int? pagenumber)
         {
             if (pagenumber == null) pagenumber = 1;
-            string var_titletext = "Video Categories";
+            string var_titletext = "Audio Categories";
             if (pagenumber > 1) var_titletext += " - Page: " + pagenumber;
 
             CategoryListViewModel_v2 listviewmodel = new CategoryListViewModel_v2
@@ -527,7 +527,7 @@ namespace DorvaLin.Controllers
                 isListNav = false,
                 QueryOptions = new CategoryEntity()
                 {
-                    type = 0,
+                    type = (int)CategoryBLL.Types.Audio,
                     pagenumber = (int)pagenumber,
                     status = 1,
                     term = "",

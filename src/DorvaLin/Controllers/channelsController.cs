@@ -232,8 +232,8 @@ namespace DorvaLin.Controllers
             {
                 StringBuilder filterstr = new StringBuilder();
                 filterstr.Append("?o=" + Request.Params["o"]);
-                if (Request.Params["usr"] != null) filterstr.Append("&usr=" + Request.Params["usr"]);
-                if (Request.Params["cat"] != null) filterstr.Append("&cat=" + Request.Params["cat"]);
+                if (Request.Params["usr"] != null) filterstr.Append("&usr=" + Server.UrlEncode(Request.Params["usr"]));
+                if (Request.Params["cat"] != null) filterstr.Append("&cat=" + Server.UrlEncode(Request.Params["cat"]));
                 if (Request.Params["dfilter"] != null) filterstr.Append("&dfilter=" + Request.Params["dfilter"]);
                 model.DefaultUrl = link + filterstr.ToString();
                 model.PaginationUrl = paging_link + filterstr.ToString();

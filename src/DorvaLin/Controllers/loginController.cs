@@ -146,7 +146,7 @@ namespace DorvaLin.Controllers
                 identity.AddClaim(new Claim(ClaimTypes.NameIdentifier, users[0].userid.ToString()));
                 identity.AddClaim(new Claim(ClaimTypes.Email, users[0].email));
                 AuthenticationManager.SignIn(new AuthenticationProperties { IsPersistent = model.RememberMe }, identity);
-                if (Request.Params["ReturnUrl"] != null) return Redirect(Request.Params["ReturnUrl"].ToString()); else return Redirect(Cyronex.Utility.Config.GetUrl("account/"));
+                if (Request.Params["ReturnUrl"] != null && Url.IsLocalUrl(Request.Params["ReturnUrl"].ToString())) return Redirect(Request.Params["ReturnUrl"].ToString()); else return Redirect(Cyronex.Utility.Config.GetUrl("account/"));
             }
 
             else
@@ -214,7 +214,7 @@ namespace DorvaLin.Controllers
 
 
                 // send a mail //
-                string url = Config.GetUrl("/login/updatepass?u=" + model.UserName + "&k=" + key);
+                string url = Config.GetUrl("/login/updatepass?u=" + Server.UrlEncode(model.UserName) + "&k=" + key);
                 MailTemplateProcess(email, model.UserName, url);
                 return Redirect("/login/forgot?status=sent");
 
@@ -252,10 +252,10 @@ namespace DorvaLin.Controllers
             ViewBag.title = Resources.LocalizedStrings.updatepassword + " | " + Cyronex.Settings.Site_Settings.Page_Caption;
             UpdatePasswordModelView model = new UpdatePasswordModelView();
             model.AlertType = AlertTypes.Error;
-            if (Request.Params["u"] != null && Request.Params["k"] != null)
+            if (Request.Params["u"] != null && !string.IsNullOrEmpty(Request.Params["k"]))
             {
                 UserBLL ub = new UserBLL();
-                string user = Server.UrlDecode(Request.Params["u"].ToString());
+                string user = Request.Params["u"].ToString();
                 string kstring = Server.UrlDecode(Request.Params["k"].ToString());
                 if (!ub.Check_Key(user, kstring))
                 {
@@ -284,7 +284,7 @@ namespace DorvaLin.Controllers
             ViewBag.title = Resources.LocalizedStrings.updatepassword + " | " + Cyronex.Settings.Site_Settings.Page_Caption;
             if (ModelState.IsValid)
             {
-                if (Request.Params["k"] == null)
+                if (string.IsNullOrEmpty(Request.Params["k"]))
                 {
                     return Redirect(Config.GetUrl("/login/forgot?status=invalid"));
                 }
@@ -301,6 +301,7 @@ namespace DorvaLin.Controllers
                     string salt = BCryptHelper.GenerateSalt(6);
                     string passwordHash = BCryptHelper.HashPassword(model.Password, salt);
                     UserBLL.Update_Field_V3(model.UserName, "password", passwordHash);
+                    UserBLL.Update_Field_V3(model.UserName, "val_key", ""); // the link works once
                     return Redirect(Config.GetUrl("/login?status=pchanged"));
                 }
                 else

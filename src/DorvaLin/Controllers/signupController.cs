@@ -114,6 +114,11 @@ namespace DorvaLin.Controllers
               model.Type = "0"; // for normal member     
             }
             var adminView = "~/Areas/admin/Views/members/create.cshtml";
+            if (Site_Settings.Feature_MemberRegistration == 0 && !model.isAdmin)
+            {
+                model.isBlocked = true;
+                return View(model);
+            }
 
             if (ModelState.IsValid)
             {
@@ -432,6 +437,8 @@ namespace DorvaLin.Controllers
             }
             model.Issuer = externalIssuer;
             model.EmailAddress = externalEmail;
+            if (Site_Settings.Feature_MemberRegistration == 0)
+                return RedirectToAction("Index");
 
             if (ModelState.IsValid)
             {

@@ -16,7 +16,7 @@ namespace DorvaLin.Controllers
             if (Request.Params["rt"] != null) rt = Convert.ToInt32(Request.Params["rt"]);
 
             int type = 0;
-            if (Request.Params["type"] != null) type = Convert.ToInt32(Request.Params["type"]);
+            if (Request.Params["type"] != null && Request.Params["type"] != "") type = Convert.ToInt32(Request.Params["type"]);
 
             switch (rt)
             {
@@ -112,10 +112,10 @@ namespace DorvaLin.Controllers
             switch (rt)
             {
                 case 0:
-                    XML = VideoBLL.generateGoogleSitemap(new VideoEntity { type = type, pagesize = 50000, order = "videoid desc" });
+                    XML = VideoBLL.generateGoogleSitemap(new VideoEntity { type = type, pagesize = 50000, pagenumber = page, order = "videoid desc" });
                     break;
                 case 1:
-                    XML = VideoBLL.GenerateBingSitemap(new VideoEntity { type = type, pagesize = 50000, order = "videoid desc" });
+                    XML = VideoBLL.GenerateBingSitemap(new VideoEntity { type = type, pagesize = 50000, pagenumber = page, order = "videoid desc" });
                     break;
                 default:
                     break;

@@ -4,11 +4,13 @@ using System.Collections.Generic;
 using System.Web.Http.Cors;
 using Cyronex.Entity;
 using Cyronex.BLL;
+using Cyronex.Utility;
 using Newtonsoft.Json;
 
 namespace DorvaLin.Areas.admin.Controllers
 {
     [EnableCorsAttribute("*", "*", "*")]
+    [MasterEventAuthorization(Roles = "Admin")]
     public class configController : Controller
     {
         public ActionResult load()

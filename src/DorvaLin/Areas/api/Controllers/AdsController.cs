@@ -3,10 +3,12 @@ using System.Web.Mvc;
 using System.Collections.Generic;
 using Cyronex.Entity;
 using Cyronex.BLL;
+using Cyronex.Utility;
 using Newtonsoft.Json;
 
 namespace DorvaLin.Areas.api.Controllers
 {
+    [MasterEventAuthorization(Roles = "Admin")]
     public class adsController : Controller
     {
         public ActionResult load()
@@ -34,6 +36,8 @@ namespace DorvaLin.Areas.api.Controllers
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             List<AdEntity> l = JsonConvert.DeserializeObject<List<AdEntity>>(jsondata);
             List<AdEntity> lstLink = AdsBLL.Load(l[0]);
+            if (lstLink.Count == 0)
+                return Json(new { status = "error", message = "No record found" });
             return Json(new
             {
                 model = lstLink[0],
@@ -50,7 +54,7 @@ namespace DorvaLin.Areas.api.Controllers
             if (d.adid > 0)
             {
                 // updating item  
-                AdsBLL.Update_Field_V3(d.adid, d.adscript.ToString(), "adscript");
+                AdsBLL.Update_Field_V3(d.adid, d.adscript ?? "", "adscript");
                 // updating item ends
 
             }

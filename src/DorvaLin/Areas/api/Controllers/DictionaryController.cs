@@ -35,6 +35,8 @@ namespace DorvaLin.Areas.api.Controllers
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             List<DictionaryEntity> l = JsonConvert.DeserializeObject<List<DictionaryEntity>>(jsondata);
             List<DictionaryEntity> lstLink = DictionaryBLL.Load(l[0]);
+            if (lstLink.Count == 0)
+                return Json(new { status = "error", message = "No record found" });
             return Json(new
             {
                 model = lstLink[0],
@@ -48,7 +50,7 @@ namespace DorvaLin.Areas.api.Controllers
             DictionaryEntity d = JsonConvert.DeserializeObject<DictionaryEntity>(jsondata);
 
             
-            if (DictionaryBLL.CheckValue(d.value,d.type))
+            if (DictionaryBLL.CheckValue(d.value,d.type,d.id))
             {
                return Json(new
                 {

@@ -475,6 +475,7 @@ namespace DorvaLin.Areas.api.Controllers
             {
                 int chunk = Request["chunk"] != null ? int.Parse(Request["chunk"]) : 0;
                 string fileName = Request["name"] != null ? Request["name"] : string.Empty;
+                if (fileName.LastIndexOf(".") < 0) return Json(new { error = "Error" });
                
               
                 string rndname = fileName.Remove(fileName.LastIndexOf(".")) + "-" + Guid.NewGuid().ToString().Substring(0, 6) + fileName.Remove(0, fileName.LastIndexOf("."));
@@ -484,7 +485,8 @@ namespace DorvaLin.Areas.api.Controllers
                     {
                         username = Request.Headers["UName"].ToString();
                     }
-                    if (!IsPlainName(username) || !IsPlainName(rndname))
+                    if (!IsPlainName(username) || !IsPlainName(rndname) || Array.IndexOf(ImageTypes, Path.GetExtension(rndname).ToLower()) < 0
+                        || !Cyronex.Utility.Auth.isOwner(Request.GetOwinContext().Authentication.User, username))
                     {
                         return Json(new
                         {
@@ -518,6 +520,7 @@ namespace DorvaLin.Areas.api.Controllers
                      if (thumbNail == null) return Json(new {status="success", message=privebex.message_photos_05 });
 
                      thumbNail.Save(thumb_file_path);
+                     thumbNail.Dispose();
 
                      string message = "";
                      return Json(new
@@ -555,6 +558,8 @@ namespace DorvaLin.Areas.api.Controllers
                 string path = Server.MapPath(Request.ApplicationPath);
                 foreach (var iter in items)
                 {
+                     if (!Cyronex.Utility.Auth.isOwner(Request.GetOwinContext().Authentication.User, iter.username))
+                         return Json(new { status = "error", message = "Permission denied" });
                      if (!IsPlainName(iter.username) || !IsPlainName(iter.picturename)) continue;
                      string requestPath = Server.MapPath(Request.ApplicationPath) + "//contents//member//" + iter.username + "//photos//"; 
                      string thumbsPath = requestPath + "thumbs/";
@@ -578,6 +583,8 @@ namespace DorvaLin.Areas.api.Controllers
 
             
         }
+
+          private static readonly string[] ImageTypes = { ".jpg", ".jpeg", ".png", ".gif", ".bmp" };
 
           private static bool IsPlainName(string name)
           {

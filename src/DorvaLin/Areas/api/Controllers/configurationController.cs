@@ -4,10 +4,12 @@ using System.Web;
 using System.Web.Mvc;
 using Resources;
 using System.IO;
+using Cyronex.Utility;
 
 
 namespace DorvaLin.Areas.api.Controllers
 {
+    [MasterEventAuthorization(Roles = "Admin")]
     public class configurationController : Controller
     {
         //

@@ -17,7 +17,10 @@ namespace DorvaLin.Areas.api.Controllers
 {
     public class ffmpegController : Controller
     {
+        // the video and audio file types that upload takes
+        private static readonly string[] MediaTypes = { ".mp4", ".m4v", ".mov", ".avi", ".wmv", ".flv", ".mpg", ".mpeg", ".3gp", ".mkv", ".webm", ".ogv", ".mp3", ".wav", ".m4a", ".aac", ".ogg", ".wma" };
         // GET: api/ffmpeg
+        // shared by all requests: every use locks it
         public static List<MediaHandler> _lst = new List<MediaHandler>();
         public ActionResult Index()
         {
@@ -46,10 +49,16 @@ namespace DorvaLin.Areas.api.Controllers
                     string uname = "";
                     if (Request.Headers["UName"] != null)
                         uname = Request.Headers["UName"].ToString();
-                    if (HasPathPart(fileName) || HasPathPart(uname))
+                    if (HasPathPart(fileName) || HasPathPart(uname) || Array.IndexOf(MediaTypes, ext.ToLower()) < 0)
                     {
                         result["status"] = "Error";
                         result["description"] = "Invalid file name";
+                        return Json(result);
+                    }
+                    if (!Auth.isOwner(Request.GetOwinContext().Authentication.User, uname))
+                    {
+                        result["status"] = "Error";
+                        result["description"] = "Permission denied";
                         return Json(result);
                     }
                     string _FilePath = VideoUrlConfig.Source_Video_Path(uname);
@@ -143,7 +152,7 @@ namespace DorvaLin.Areas.api.Controllers
                     {
                         errorcode = obj.errorcode,
                         message = "File processed successfully",
-                        publishedfile = obj.filename,
+                        publishedfile = guid,
                         sourcefile = obj.sfle,
                         status = "success"
                     });
@@ -191,7 +200,7 @@ namespace DorvaLin.Areas.api.Controllers
                 case (int)EncodeType.EncodeVideoFFMPEG:
                     _SourceFileName = _request[0].sf;
                     _PublishedFileName = _request[0].pf;
-                    if (_SourceFileName != "" && _PublishedFileName != null)
+                    if (_SourceFileName != "" && Path.GetExtension(_PublishedFileName ?? "") != "")
                     {
                         MediaHandler mh = new MediaHandler();
                         string serverpath = Server.MapPath(Request.ApplicationPath);
@@ -206,7 +215,7 @@ namespace DorvaLin.Areas.api.Controllers
                         mh.vinfo = mh.ProcessMedia();
                         if (mh.vinfo.ErrorCode > 0)
                         {
-                            if (System.IO.File.Exists(serverpath + "/" + mh.InputPath)) System.IO.File.Delete(serverpath + "/" + mh.InputPath);
+                            if (System.IO.File.Exists(mh.InputPath + "/" + mh.FileName)) System.IO.File.Delete(mh.InputPath + "/" + mh.FileName);
                             result["encodeoutput"] = "2.0";
                             result["ecode"] = mh.vinfo.ErrorCode.ToString();
                             result["edesc"] = mh.vinfo.FFMPEGOutput.ToString();
@@ -220,7 +229,7 @@ namespace DorvaLin.Areas.api.Controllers
                         }
                         else
                         {
-                            _lst.Add(mh);
+                            lock (_lst) _lst.Add(mh);
                             result["encodeoutput"] = "2.0";
                             result["ecode"] = mh.vinfo.ErrorCode.ToString();
                             result["procid"] = mh.vinfo.ProcessID;                           
@@ -233,6 +242,7 @@ namespace DorvaLin.Areas.api.Controllers
                     if (_ProcessId != "")
                     {
                         string isFinished = "0";
+                        lock (_lst)
                         if (_lst.Count > 0)
                         {
                             for(int j = 0; j <= _lst.Count - 1; j++)
@@ -250,8 +260,11 @@ namespace DorvaLin.Areas.api.Controllers
                     break;
                 case (int)EncodeType.EncodeGetResultsFFMPEG:
                     _ProcessId = _request[0].pid;
+                    _SourceFileName = _request[0].sf;
+                    _PublishedFileName = _request[0].pf;
                     if (_ProcessId != "")
                     {
+                        lock (_lst)
                         if (_lst.Count > 0)
                         {                          
                                 for(int j = 0; j <= _lst.Count - 1; j++)
@@ -356,8 +369,8 @@ namespace DorvaLin.Areas.api.Controllers
                                             // not found first attempt
                                             if (!System.IO.File.Exists(_fullPath + "004.jpg") || !System.IO.File.Exists(_fullPath + "008.jpg") || !System.IO.File.Exists(_fullPath + "011.jpg"))
                                             {
-                                                mh.InputPath = UrlConfig.Upload_Path(_username, "default");
-                                                mh.FileName = _request[0].pf;
+                                                mh.InputPath = UrlConfig.Upload_Path(_username, "flv");
+                                                mh.FileName = result["fname"];
                                                 vinfo2 = mh.Grab_Thumb();
                                                 // if error found
                                                 if (vinfo2.ErrorCode > 0)
@@ -405,6 +418,7 @@ namespace DorvaLin.Areas.api.Controllers
                     _PublishedFileName = _request[0].pf;
                     if (_ProcessId != "" && _SourceFileName != "" && _PublishedFileName != "")
                     {
+                        lock (_lst)
                         if (_lst.Count > 0)
                         {
                             for (int j = 0; j <= _lst.Count - 1; j++)
@@ -444,6 +458,7 @@ namespace DorvaLin.Areas.api.Controllers
         public static string GetErrorCode(string ProcessID)
         {
             string errorCode = "0";
+            lock (_lst)
             if (_lst.Count > 0)
             {
                 for (int j = 0; j <= _lst.Count - 1; j++)
@@ -459,6 +474,7 @@ namespace DorvaLin.Areas.api.Controllers
         public static string GetFFMPEGOutPut(string ProcessID)
         {
             string output = "";
+            lock (_lst)
             if (_lst.Count > 0)
             {
                 for (int j = 0; j <= _lst.Count - 1; j++)

@@ -41,6 +41,8 @@ namespace DorvaLin.Areas.api.Controllers
                 }
                            var request=JsonConvert.DeserializeObject<List<RoleObject>>(data);
                 var arrlist = RoleObjectBLL.LoadItems(request[0]);
+                if (arrlist.Count == 0)
+                    return Json(new { status = "error", message = "No record found" });
                 return Json(new { data= arrlist[0] });
 
         }

@@ -43,6 +43,8 @@ namespace DorvaLin.Areas.api.Controllers
                 }
                            var request=JsonConvert.DeserializeObject<List<RoleDPermissionEntity>>(data);
                 var arrlist = RolePermission.LoadItems(request[0]);
+                if (arrlist.Count == 0)
+                    return Json(new { status = "error", message = "No record found" });
                 return Json(new { data= arrlist[0] });
 
         }

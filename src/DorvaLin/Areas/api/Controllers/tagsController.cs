@@ -40,6 +40,8 @@ namespace DorvaLin.Areas.api.Controllers
                 }
                 var request=JsonConvert.DeserializeObject<List<TagEntity>>(data);
                 var arrlist = TagsBLL.LoadItems(request[0]);
+                if (arrlist.Count == 0)
+                    return Json(new { status = "error", message = "No record found" });
                 return Json(new { data= arrlist[0] });
 
         }
@@ -72,7 +74,7 @@ namespace DorvaLin.Areas.api.Controllers
                     }
                     else
                     {
-                        TagsBLL.Add(request.tagname,(int)request.type,request.records,request.term);
+                        request.tagid = TagsBLL.Add(request.tagname,(int)request.type,request.records,request.term);
                     }
                     return Json(new { status = "success",
                                      tagid = request.tagid,
