@@ -46,9 +46,14 @@ namespace DorvaLin.Tests
                 Assert.Contains("<title>" + caption + "x</title>", site.Get("/"));
                 Assert.Equal("Invalid input sent", (string)Post("/admin/config/proc", "")["msg"]);
                 // not for a visitor or a member
-                foreach (var other in new[] { new Site(), Site.SignedIn(Site.Unique("mem")) })
-                    foreach (var path in new[] { "/admin/config/load", "/api/configuration/load" })
-                        Assert.DoesNotContain(caption, other.PostJson(path, ""));
+                var visitor = new Site();
+                var member = Site.SignedIn(Site.Unique("mem"));
+                foreach (var path in new[] { "/admin/config/load", "/api/configuration/load" })
+                {
+                    visitor.PostJson(path, "");
+                    Assert.Contains("/login?ReturnUrl=", visitor.Location);
+                    Assert.Contains("Permission Denied", member.PostJson(path, ""));
+                }
             }
             finally
             {

@@ -77,7 +77,7 @@ namespace DorvaLin.Tests
             string remove = "[{\"username\":\"" + user + "\",\"picturename\":\"" + files[2] + "\"}]";
             Assert.Contains("Permission denied", Site.SignedIn(Site.Unique("mem")).PostJson("/api/album/removefile", remove));
             Assert.True(File.Exists(Path.Combine(dir, files[2])));
-            Assert.Contains("success", owner.PostJson("/api/album/removefile", remove));
+            Assert.Equal("success", (string)JToken.Parse(owner.PostJson("/api/album/removefile", remove))["status"]);
             foreach (var sub in new[] { "", "thumbs", "midthumbs" })
                 Assert.False(File.Exists(Path.Combine(dir, sub, files[2])));
 

@@ -371,7 +371,7 @@ namespace Cyronex.Scripts
                 {
                     // check thumb path and calculate it
                     string file_id = Config.Return_Video_Thumb_Url(thumburl, username);
-                    save_url = file_id;
+                    save_url = file_id + "/" + mediapath;
                 }
 
                 string size = "800x600";
@@ -379,7 +379,8 @@ namespace Cyronex.Scripts
                     size = attr.size;
 
                 // The file value is the URL-encoded save_url, so an empty thumburl sends the
-                // computed thumb folder with cloud=0. The username is appended without encoding.
+                // media file's address in the computed thumb folder with cloud=0. The username is
+                // appended without encoding.
                 img_str.Append(Config.GetUrl("videos/resize?u=" + username + "&file=" + HttpContext.Current.Server.UrlEncode(save_url) + "&cloud=" + cloud + "&size=" + size));
             }
             

@@ -823,9 +823,9 @@ namespace DorvaLin.Controllers
                 StringBuilder sb = new StringBuilder();
                 sb.Append("?o=" + Request.Params["o"]);
                 if (Request.Params["usr"] != null)
-                    sb.Append("&usr=" + Request.Params["usr"]);
+                    sb.Append("&usr=" + Server.UrlEncode(Request.Params["usr"]));
                 if (Request.Params["cat"] != null)
-                    sb.Append("&cat=" + Request.Params["cat"]);
+                    sb.Append("&cat=" + Server.UrlEncode(Request.Params["cat"]));
                 if (Request.Params["isfr"] != null)
                     sb.Append("&isfr=" + Request.Params["isfr"]);
                 if (Request.Params["dfilter"] != null)

@@ -763,8 +763,8 @@ namespace DorvaLin.Controllers
                 {
                     StringBuilder queryString = new StringBuilder();
                     queryString.Append("?o=" + Request.Params["o"]);
-                    if (Request.Params["usr"] != null) queryString.Append("&usr=" + Request.Params["usr"]);
-                    if (Request.Params["cat"] != null) queryString.Append("&cat=" + Request.Params["cat"]);
+                    if (Request.Params["usr"] != null) queryString.Append("&usr=" + Server.UrlEncode(Request.Params["usr"]));
+                    if (Request.Params["cat"] != null) queryString.Append("&cat=" + Server.UrlEncode(Request.Params["cat"]));
                     if (Request.Params["isfr"] != null) queryString.Append("&isfr=" + Request.Params["isfr"]);
                     if (Request.Params["dfilter"] != null) queryString.Append("&dfilter=" + Request.Params["dfilter"]);
                     videolistviewmodel.DefaultUrl = defaultUrl + queryString.ToString();
