@@ -18,7 +18,8 @@ namespace Cyronex.BLL
             using (var m = new mvcportalEntities())
             {
 
-                return m.users.Where(p => (p.username == username || p.email == username) && p.val_key == key).Any();
+                // an empty key is no key: a used reset key is cleared to ""
+                return !string.IsNullOrEmpty(key) && m.users.Where(p => (p.username == username || p.email == username) && p.val_key == key).Any();
 
             }
 

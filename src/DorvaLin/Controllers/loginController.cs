@@ -252,7 +252,7 @@ namespace DorvaLin.Controllers
             ViewBag.title = Resources.LocalizedStrings.updatepassword + " | " + Cyronex.Settings.Site_Settings.Page_Caption;
             UpdatePasswordModelView model = new UpdatePasswordModelView();
             model.AlertType = AlertTypes.Error;
-            if (Request.Params["u"] != null && !string.IsNullOrEmpty(Request.Params["k"]))
+            if (Request.Params["u"] != null && Request.Params["k"] != null)
             {
                 UserBLL ub = new UserBLL();
                 string user = Request.Params["u"].ToString();
@@ -284,7 +284,7 @@ namespace DorvaLin.Controllers
             ViewBag.title = Resources.LocalizedStrings.updatepassword + " | " + Cyronex.Settings.Site_Settings.Page_Caption;
             if (ModelState.IsValid)
             {
-                if (string.IsNullOrEmpty(Request.Params["k"]))
+                if (Request.Params["k"] == null)
                 {
                     return Redirect(Config.GetUrl("/login/forgot?status=invalid"));
                 }
