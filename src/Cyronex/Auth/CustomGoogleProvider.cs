@@ -17,26 +17,26 @@ namespace Cyronex.Auth
             context.Identity.AddClaim(new Claim("urn:google:name", context.Identity.FindFirstValue(ClaimTypes.Name)));
             context.Identity.AddClaim(new Claim("urn:google:email", context.Identity.FindFirstValue(ClaimTypes.Email)));
             context.Identity.AddClaim(new Claim("urn:google:accesstoken", context.AccessToken, ClaimValueTypes.String, "Google"));
-            context.Identity.AddClaim(new Claim("pictureUrl", (string)context.User["image"].Value<string>("url")));
+            context.Identity.AddClaim(new Claim("pictureUrl", context.User["image"].Value<string>("url")));
 
             bool valid = false;
-            string mclaim = "";
+            string claimType = "";
             foreach (var jsonPairs in context.User)
             {
-                mclaim = string.Empty;
+                claimType = string.Empty;
                 valid = false;
                 switch (jsonPairs.Key)
                 {
                     case "given_name":
-                        mclaim = "FirstName";
+                        claimType = "FirstName";
                         valid = true;
                         break;
                     case "family_name":
-                        mclaim = "LastName";
+                        claimType = "LastName";
                         valid = true;
                         break;
                     case "gender":
-                        mclaim = "gender";
+                        claimType = "gender";
                         valid = true;
                         break;
                 }
@@ -46,19 +46,19 @@ namespace Cyronex.Auth
                     if (gValue.Contains("{"))
                     {
                         dynamic root = JObject.Parse(gValue);
-                        switch (mclaim)
+                        switch (claimType)
                         {
                             case "email":
-                                if (!context.Identity.HasClaim(mclaim, root.type))
-                                    context.Identity.AddClaim(new Claim(mclaim, root.type, "XmlSchemaString", "Google"));
+                                if (!context.Identity.HasClaim(claimType, root.type))
+                                    context.Identity.AddClaim(new Claim(claimType, root.type, "XmlSchemaString", "Google"));
                                 break;
                         }
 
                     }
                     else
                     {
-                        if (!context.Identity.HasClaim(mclaim, jsonPairs.Value.ToString())) // if claim type does not already exist .. 
-                            context.Identity.AddClaim(new Claim(mclaim, jsonPairs.Value.ToString(), "XmlSchemaString", "Google"));
+                        if (!context.Identity.HasClaim(claimType, jsonPairs.Value.ToString())) // if claim type does not already exist .. 
+                            context.Identity.AddClaim(new Claim(claimType, jsonPairs.Value.ToString(), "XmlSchemaString", "Google"));
                     }
                 }
             }

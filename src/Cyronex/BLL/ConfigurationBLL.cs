@@ -49,7 +49,7 @@ namespace Cyronex.BLL
                 ConfigEntity entity = new ConfigEntity();
                 HttpContext.Current.Application.Add(cachitem, Load(entity));
             }
-            List<ConfigDataEntity> items = (List<ConfigDataEntity>)HttpContext.Current.Application[cachitem.ToString()];
+            List<ConfigDataEntity> items = (List<ConfigDataEntity>)HttpContext.Current.Application[cachitem];
             
             foreach (ConfigDataEntity item in items)
             {
@@ -72,7 +72,7 @@ namespace Cyronex.BLL
             if (HttpContext.Current.Application[cachitem] == null)
                 HttpContext.Current.Application.Add(cachitem, Return_NoCache_Value(id));
 
-            return HttpContext.Current.Application[cachitem.ToString()].ToString();
+            return HttpContext.Current.Application[cachitem].ToString();
         }
         
         public static string Return_NoCache_Value(int id)
@@ -100,7 +100,7 @@ namespace Cyronex.BLL
             if (HttpContext.Current.Application[cachitem] == null)
                 HttpContext.Current.Application.Add(cachitem, Load(entity));
 
-            return (List<ConfigDataEntity>)HttpContext.Current.Application[cachitem.ToString()];
+            return (List<ConfigDataEntity>)HttpContext.Current.Application[cachitem];
         }
 
         /// <summary>

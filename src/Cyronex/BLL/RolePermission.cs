@@ -38,12 +38,12 @@ namespace Cyronex.BLL
 
 
         // delete role permission
-        public static bool Delete(short objectid)
+        public static bool Delete(short id)
         {
 
             using (var m = new mvcportalEntities())
             {
-                var role = new privebex_rolepermissions { id = objectid};
+                var role = new privebex_rolepermissions { id = id};
                 m.privebex_rolepermissions.Attach(role);
                 m.privebex_rolepermissions.Remove(role);
                 m.SaveChanges();

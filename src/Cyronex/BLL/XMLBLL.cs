@@ -18,7 +18,7 @@ namespace Cyronex.BLL
             return UrlSet(CategoryUrls(entity), null);
         }
 
-        public static string Google_TagySitemap(TagEntity entity)
+        public static string Google_TagSitemap(TagEntity entity)
         {
             return UrlSet(TagUrls(entity), "weekly");
         }

@@ -44,8 +44,6 @@ namespace Cyronex.Entity
 
 
 
-        private bool _issummary = true;
-
         private bool _isdropdown = false;
         private bool _showSeparator = true;
 

@@ -135,7 +135,7 @@ namespace Cyronex.EntityFramework
             {
                 // Only validation failures are rewrapped below, and they are not logged. A
                 // DbUpdateException from this call reaches the caller unchanged.
-                var numbers = await dbCtx.SaveChangesAsync();
+                await dbCtx.SaveChangesAsync();
             }
             catch (DbEntityValidationException ex)
             {

@@ -28,7 +28,7 @@ namespace Cyronex.Mandrill
             get
             {
                 if (ConfigurationManager.AppSettings["Mandril_Key"] != null)
-                    return ConfigurationManager.AppSettings["Mandril_Key"].ToString();
+                    return ConfigurationManager.AppSettings["Mandril_Key"];
                 else
                     return "";
             }

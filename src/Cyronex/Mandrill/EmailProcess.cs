@@ -26,11 +26,9 @@ namespace Cyronex.Mandrill
             try
             {
                 
-                // The global:: prefix is needed because this code lives in Cyronex.Mandrill,
-                // where a bare "Mandrill" would resolve to this namespace rather than the library.
-                var api = new global::Mandrill.MandrillApi(Config.Key);
+                var api = new MandrillApi(Config.Key);
 
-                var message = new global::Mandrill.Models.EmailMessage()
+                var message = new EmailMessage()
                 {
                     FromEmail = fromEmail,
                     FromName = fromName,
@@ -40,23 +38,19 @@ namespace Cyronex.Mandrill
 
                 // Each string becomes one recipient entry. A null list throws here and ends in the
                 // catch below.
-                var mailRecipients = toMails.Select(mailTo => new global::Mandrill.Models.EmailAddress(mailTo)).ToList();
-
-                
-                message.To = mailRecipients;
+                message.To = toMails.Select(mailTo => new EmailAddress(mailTo)).ToList();
 
                 // The send call's task is read with .Result, which blocks the calling thread, and
                 // any failure arrives wrapped in an AggregateException that the catch below
                 // absorbs, so callers see no exception.
-                var request = new global::Mandrill.Requests.Messages.SendMessageRequest(message);
+                var request = new SendMessageRequest(message);
 
 
                 // Send the email!
                 List<EmailResult> result = api.SendMessage(request).Result;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exs = ex.Message;
             }
         }
     }

@@ -31,7 +31,7 @@ namespace Cyronex.SES
                 // An empty host is returned when the key is missing, and any SmtpClient that uses
                 // it will fail at send time.
                 if (ConfigurationManager.AppSettings["SES_Host"] != null)
-                    return ConfigurationManager.AppSettings["SES_Host"].ToString();
+                    return ConfigurationManager.AppSettings["SES_Host"];
                 else
                     return "";
             }
@@ -41,7 +41,7 @@ namespace Cyronex.SES
             get
             {
                 if (ConfigurationManager.AppSettings["SES_Username"] != null)
-                    return ConfigurationManager.AppSettings["SES_Username"].ToString();
+                    return ConfigurationManager.AppSettings["SES_Username"];
                 else
                     return "";
             }
@@ -51,7 +51,7 @@ namespace Cyronex.SES
             get
             {
                 if (ConfigurationManager.AppSettings["SES_Password"] != null)
-                    return ConfigurationManager.AppSettings["SES_Password"].ToString();
+                    return ConfigurationManager.AppSettings["SES_Password"];
                 else
                     return "";
             }

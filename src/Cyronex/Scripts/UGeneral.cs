@@ -96,7 +96,7 @@ namespace Cyronex.Scripts
             else
             {
                 string catname = "";
-                string catname_two = "";
+                string linktext = "";
 
                 if (categories != "")
                 {
@@ -106,7 +106,7 @@ namespace Cyronex.Scripts
                     if (categories.Contains(","))
                     {
                         StringBuilder sb = new StringBuilder();
-                        string[] catnames = categories.ToString().Split(char.Parse(","));
+                        string[] catnames = categories.Split(char.Parse(","));
                         // A length of 0 means all entries, and a length larger than the entry
                         // count is clamped to the count, so the loop never indexes past the array.
                         // For example, "music,news,tv,sport" with length 0 gives 4 entries.
@@ -121,7 +121,7 @@ namespace Cyronex.Scripts
                             // length is tested, so " tv" with a leading space has length 3 and is
                             // dropped while " abc" is kept. In the example above "tv" is dropped
                             // and the result links music, news and sport.
-                            if (catnames[icat].ToString().Length > 3)
+                            if (catnames[icat].Length > 3)
                             {
                                 // A separator goes before every link but the first one written.
                                 if (sb.Length > 0)
@@ -131,23 +131,23 @@ namespace Cyronex.Scripts
                                 // the visible text is trimmed. AppendLine puts a line break after
                                 // every link and separator, so the returned HTML spans several
                                 // lines.
-                                sb.AppendLine("<a href=\"" + HttpUtility.HtmlAttributeEncode(CategoryUrlConfig.PrepareUrl(catnames[icat].ToString(),path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(catnames[icat].ToString()) + "\">" + HttpUtility.HtmlEncode(catnames[icat].ToString().Trim()) + "</a>");
+                                sb.AppendLine("<a href=\"" + HttpUtility.HtmlAttributeEncode(CategoryUrlConfig.PrepareUrl(catnames[icat],path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(catnames[icat]) + "\">" + HttpUtility.HtmlEncode(catnames[icat].Trim()) + "</a>");
                             }
                         }
                         catname = sb.ToString();
                     }
                     else
                     {
-                        catname_two = categories;
+                        linktext = categories;
                         // Only the visible text is shortened. For "Documentary" with length 5 it
                         // shows "Docum..", while href and title still use the full name. A length
                         // of 0 leaves the text whole.
-                        if (catname_two.Length > length)
+                        if (linktext.Length > length)
                         {
                             if (length > 0)
-                                catname_two = catname_two.Substring(0, length) + "..";
+                                linktext = linktext.Substring(0, length) + "..";
                         }
-                        catname = "<a href=\"" + HttpUtility.HtmlAttributeEncode(CategoryUrlConfig.PrepareUrl(categories, path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(categories) + "\">" + HttpUtility.HtmlEncode(catname_two.Trim()) + "</a>";
+                        catname = "<a href=\"" + HttpUtility.HtmlAttributeEncode(CategoryUrlConfig.PrepareUrl(categories, path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(categories) + "\">" + HttpUtility.HtmlEncode(linktext.Trim()) + "</a>";
                     }
                 }
                 return catname;
@@ -167,7 +167,7 @@ namespace Cyronex.Scripts
             else
             {
                 string catname = "";
-                string catname_two = "";
+                string linktext = "";
 
                 if (tags != "")
                 {
@@ -175,7 +175,7 @@ namespace Cyronex.Scripts
                     if (tags.Contains(","))
                     {
                         StringBuilder sb = new StringBuilder();
-                        string[] catnames = tags.ToString().Split(char.Parse(","));
+                        string[] catnames = tags.Split(char.Parse(","));
                         if (length == 0)
                             length = catnames.Length;
                         else if (catnames.Length < length)
@@ -183,26 +183,26 @@ namespace Cyronex.Scripts
 
                         for (int icat = 0; icat <= length - 1; icat++)
                         {
-                            if (catnames[icat].ToString().Length > 3)
+                            if (catnames[icat].Length > 3)
                             {
                                 if (sb.Length > 0)
                                     sb.AppendLine(", ");
                                 // The untrimmed tag is passed to TagUrlConfig.PrepareUrl and the
                                 // title. Only the link text is trimmed and HTML-encoded.
-                                sb.AppendLine("<a href=\"" + HttpUtility.HtmlAttributeEncode(TagUrlConfig.PrepareUrl(catnames[icat],path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(catnames[icat].ToString()) + "\">" + HttpUtility.HtmlEncode(catnames[icat].ToString().Trim()) + "</a>");
+                                sb.AppendLine("<a href=\"" + HttpUtility.HtmlAttributeEncode(TagUrlConfig.PrepareUrl(catnames[icat],path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(catnames[icat]) + "\">" + HttpUtility.HtmlEncode(catnames[icat].Trim()) + "</a>");
                             }
                         }
                         catname = sb.ToString();
                     }
                     else
                     {
-                        catname_two = tags;
-                        if (catname_two.Length > length)
+                        linktext = tags;
+                        if (linktext.Length > length)
                         {
                             if (length > 0)
-                                catname_two = catname_two.Substring(0, length) + "..";
+                                linktext = linktext.Substring(0, length) + "..";
                         }
-                        catname = "<a href=\"" + HttpUtility.HtmlAttributeEncode(TagUrlConfig.PrepareUrl(tags, path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tags) + "\">" + HttpUtility.HtmlEncode(catname_two.Trim()) + "</a>";
+                        catname = "<a href=\"" + HttpUtility.HtmlAttributeEncode(TagUrlConfig.PrepareUrl(tags, path)) + "\" title=\"" + HttpUtility.HtmlAttributeEncode(tags) + "\">" + HttpUtility.HtmlEncode(linktext.Trim()) + "</a>";
                     }
                 }
                 return catname;
@@ -326,32 +326,23 @@ namespace Cyronex.Scripts
             // the builder as it stands, which is empty when called from ProcessVideoThumb.
             if (!attr.isresize)
             {
-                // The base name is everything before the last "_", so "clip123_004.jpg" gives
-                // "clip123".
-                string _file_people = mediapath;
                 // Check if default external thumb is not set
-                if (_file_people.Contains("_"))
+                if (mediapath.Contains("_"))
                 {
-                    // remove extension
-                    string file_people = _file_people.Remove(_file_people.LastIndexOf("_"));
                     // check thumb path and calculate it
-                    string file_id = Config.Return_Video_Thumb_Url(thumburl, username);
-                    string filepath = "";
+                    string thumb_folder_url = Config.Return_Video_Thumb_Url(thumburl, username);
                     string new_thumb_url = "";
                     // With no stored thumb address, the full media file name is placed under the
                     // computed folder, for example folder "/clip123_004.jpg". Otherwise the
                     // computed address is used by itself.
                     if (thumburl == "" || thumburl == "none")
                     {
-                        filepath = file_id + "/" + file_people + "_";
-                        new_thumb_url = file_id + "/" + _file_people;
+                        new_thumb_url = thumb_folder_url + "/" + mediapath;
 
                     }
                     else
                     {
-                        // remove extension
-                        if (file_id.Contains("_")) filepath = file_id.Remove(file_id.LastIndexOf("_")) + "_";
-                        new_thumb_url = file_id;
+                        new_thumb_url = thumb_folder_url;
                     }
                     img_str.Append(new_thumb_url);
                 }
@@ -370,8 +361,8 @@ namespace Cyronex.Scripts
                 else
                 {
                     // check thumb path and calculate it
-                    string file_id = Config.Return_Video_Thumb_Url(thumburl, username);
-                    save_url = file_id + "/" + mediapath;
+                    string thumb_folder_url = Config.Return_Video_Thumb_Url(thumburl, username);
+                    save_url = thumb_folder_url + "/" + mediapath;
                 }
 
                 string size = "800x600";

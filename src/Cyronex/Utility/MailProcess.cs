@@ -8,7 +8,7 @@ namespace Cyronex.Utility
     public class MailProcess
     {
         // Replaces every match of pattern (a [tag]) in text with value.
-        public static string Process2(string text, string pattern, string value)
+        public static string ReplaceTag(string text, string pattern, string value)
         {
             return Regex.Replace(text, pattern, m => value ?? "");
         }

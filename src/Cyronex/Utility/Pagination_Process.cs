@@ -31,7 +31,6 @@ namespace Cyronex.Utility
         {
 
             int i = 0;
-            int x = 0;
             ArrayList rslt = new ArrayList();
             if (TotalPages <= Total_Links)
             {
@@ -43,32 +42,30 @@ namespace Cyronex.Utility
             }
             else
             {
-                int current_page_link = SelectedPage;
-                int i2 = current_page_link - (int)(Math.Floor(Total_Links / 2d)); // initial start page integer
-                int i3 = current_page_link + (int)(Math.Floor(Total_Links / 2d)); // initial end page integer
+                int start_page = SelectedPage - (int)(Math.Floor(Total_Links / 2d)); // initial start page integer
+                int end_page = SelectedPage + (int)(Math.Floor(Total_Links / 2d)); // initial end page integer
                 //Readjust the initial start and end pages if they fall outside the valid range.
                 
-                if (i2 < 1) //Is the start number less than 1?
+                if (start_page < 1) //Is the start number less than 1?
                 {
                     // Shift the end page forward by the number of pages missing before page 1.
-                    i3 += 1 - i2;
-                    i2 = 1;
+                    end_page += 1 - start_page;
+                    start_page = 1;
                 }
 
                 // Example: TotalPages 20, Total_Links 5, SelectedPage 19 gives 17..21; the end is
                 // one too far, so the window becomes 16..20. SelectedPage 2 gives 0..4, which the
                 // check above has already moved to 1..5.
-                if (i3 > TotalPages)
+                if (end_page > TotalPages)
                 {
                     // Shift the start page back by the number of pages beyond the last page.
-                    i2 -= i3 - TotalPages;
+                    start_page -= end_page - TotalPages;
 
-                    i3 = TotalPages;
+                    end_page = TotalPages;
                 }
 
-                i = i2;
-                x = i3;
-                for (; i <= x; i++)
+                i = start_page;
+                for (; i <= end_page; i++)
                 {
                     rslt.Add(i);
                 }

@@ -17,8 +17,7 @@ namespace Cyronex.Utility
         /// <returns></returns> 
         public static string PrepareUrl(PhotoDataEntity entity)
         {
-            string url = Config.GetUrl("photo/"+entity.imageid);
-            return url;
+            return Config.GetUrl("photo/"+entity.imageid);
         }
 
 

@@ -79,11 +79,11 @@ namespace DorvaLin.Controllers
                 List<MailTemplateEntity> temp = MailTemplateBLL.Get_Record("CONTACTUS");
                 if (temp.Count > 0)
                 {
-                    string subject = MailProcess.Process2(temp[0].subject, @"\[fullname\]", entity.SenderName);
-                    string prcessedbody = MailProcess.Process2(temp[0].contents, @"\[fullname\]", entity.SenderName);
-                    prcessedbody = MailProcess.Process2(prcessedbody, @"\[phone\]", entity.PhoneNumber);
-                    prcessedbody = MailProcess.Process2(prcessedbody, @"\[email\]", entity.EmailAddress);
-                    prcessedbody = MailProcess.Process2(prcessedbody, @"\[message\]", entity.Body);
+                    string subject = MailProcess.ReplaceTag(temp[0].subject, @"\[fullname\]", entity.SenderName);
+                    string prcessedbody = MailProcess.ReplaceTag(temp[0].contents, @"\[fullname\]", entity.SenderName);
+                    prcessedbody = MailProcess.ReplaceTag(prcessedbody, @"\[phone\]", entity.PhoneNumber);
+                    prcessedbody = MailProcess.ReplaceTag(prcessedbody, @"\[email\]", entity.EmailAddress);
+                    prcessedbody = MailProcess.ReplaceTag(prcessedbody, @"\[message\]", entity.Body);
                     MailProcess.Send_Mail(email, subject, prcessedbody);
                 }
             }
@@ -159,8 +159,8 @@ namespace DorvaLin.Controllers
                 List<MailTemplateEntity> temp = MailTemplateBLL.Get_Record("USREMLCHNG");
                 if (temp.Count > 0)
                 {
-                    string subject = MailProcess.Process2(temp[0].subject, @"\[username\]", username);
-                    string prcessedbody = MailProcess.Process2(temp[0].contents, @"\[username\]", username);
+                    string subject = MailProcess.ReplaceTag(temp[0].subject, @"\[username\]", username);
+                    string prcessedbody = MailProcess.ReplaceTag(temp[0].contents, @"\[username\]", username);
                     MailProcess.Send_Mail(email, subject, prcessedbody);
                 }
             }

@@ -237,10 +237,10 @@ namespace DorvaLin.Controllers
                 List<MailTemplateEntity> mails = MailTemplateBLL.Get_Record("FORPASS");
                 if (mails.Count > 0)
                 {
-                    string subject = MailProcess.Process2(mails[0].subject, "\\[username\\]", username);
+                    string subject = MailProcess.ReplaceTag(mails[0].subject, "\\[username\\]", username);
 
-                    string bodytext = MailProcess.Process2(mails[0].contents, "\\[username\\]", username);
-                    bodytext = MailProcess.Process2(bodytext, "\\[url\\]", url);
+                    string bodytext = MailProcess.ReplaceTag(mails[0].contents, "\\[username\\]", username);
+                    bodytext = MailProcess.ReplaceTag(bodytext, "\\[url\\]", url);
                     MailProcess.Send_Mail(emailaddress, subject, bodytext);
 
                 }

@@ -300,12 +300,12 @@ namespace DorvaLin.Controllers
                 List<MailTemplateEntity> tempList = MailTemplateBLL.Get_Record("USRREG");
                 if (tempList.Count > 0)
                 {
-                    string Subject = MailProcess.Process2(tempList[0].subject, @"\[username\]", username);
-                    string Contents = MailProcess.Process2(tempList[0].contents, @"\[username\]", username);
-                    Contents = MailProcess.Process2(Contents, @"\[password\]", password);
+                    string Subject = MailProcess.ReplaceTag(tempList[0].subject, @"\[username\]", username);
+                    string Contents = MailProcess.ReplaceTag(tempList[0].contents, @"\[username\]", username);
+                    Contents = MailProcess.ReplaceTag(Contents, @"\[password\]", password);
                     string key_url = Config.GetUrl("signup/activate?key=" + key.Trim() + "&user=" + username.Trim());
                     string key_url_html = "<a href=\"" + key_url + "\">" + key_url + "</a>";
-                    Contents = MailProcess.Process2(Contents, @"\[key_url\]", key_url_html);
+                    Contents = MailProcess.ReplaceTag(Contents, @"\[key_url\]", key_url_html);
                     MailProcess.Send_Mail(emailaddress, Subject, Contents);
                 }
             }

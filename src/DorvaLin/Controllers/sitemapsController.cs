@@ -83,7 +83,7 @@ namespace DorvaLin.Controllers
             switch (rt)
             {
                 case 0:
-                    XML = XMLBLL.Google_TagySitemap(new TagEntity { type = type, pagesize = 50000, pagenumber = pagenumber, order = "tagid desc" });
+                    XML = XMLBLL.Google_TagSitemap(new TagEntity { type = type, pagesize = 50000, pagenumber = pagenumber, order = "tagid desc" });
                     break;
                 case 1:
                     XML = XMLBLL.Bing_TagSitemap(new TagEntity { type = type, pagesize = 50000, pagenumber = pagenumber, order = "tagid desc" });
