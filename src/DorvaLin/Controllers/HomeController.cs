@@ -39,7 +39,6 @@ namespace DorvaLin.Controllers
                 return Redirect(Config.GetUrl());
             }
 
-            var cultureInf = Thread.CurrentThread.CurrentCulture;
             return View();
         }
 

@@ -52,15 +52,15 @@ namespace DorvaLin.Controllers
                             objInfo.tag_type = 1;
                             objInfo.status = 1;
                             objInfo.term = _term.Trim();
-                            int Is_Repetative = TagsBLL.Count(objInfo);
-                            if (Is_Repetative == 0)
+                            int existingCount = TagsBLL.Count(objInfo);
+                            if (existingCount == 0)
                             {
-                                int tag_type = 5; // type set to 5, because its last 30 searches
-                                int type = 1; // normal today
+                                int type = 5; // type set to 5, because its last 30 searches
+                                int tag_type = 1; // normal today
                                 int afterprocess = 1;
                                 int status = 1;
 
-                                TagsBLL.Add(UnClean_Term.Trim(), tag_type, status, afterprocess, type, _term.Trim());
+                                TagsBLL.Add(UnClean_Term.Trim(), type, status, afterprocess, tag_type, _term.Trim());
                             }
                         }
                     }

@@ -61,7 +61,7 @@ namespace DorvaLin.Controllers
                 // member
                 if (Session["adultmember"] == null)
                 {
-                    return Redirect(Config.GetUrl("home/validateadult?surl=" + Server.UrlEncode(album.PreviewUrl) ?? ""));
+                    return Redirect(Config.GetUrl("home/validateadult?surl=" + Server.UrlEncode(album.PreviewUrl)));
                 }
             }
 

@@ -52,7 +52,7 @@ namespace DorvaLin.Controllers
             // paths
             string defaulturl = Config.GetUrl("albums/" + type);
             string paginationurl = Config.GetUrl("albums/" + type + "/page/[p]/");
-            string sort_sort = "Recent";
+            string sort_order = "Recent";
             string sort_date = "All Time";
 
             if (order != null)
@@ -62,19 +62,19 @@ namespace DorvaLin.Controllers
                 switch (order)
                 {
                     case "mostviewed":
-                        sort_sort = "Most Viewed";
+                        sort_order = "Most Viewed";
                         query_order = "v.views desc, g.added_date desc";
                         headtitle = Resources.privebex.mostviewed + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                     case "toprated":
-                        sort_sort = "Top Rated";
+                        sort_order = "Top Rated";
                         query_order = "v.avg_rating desc, v.views desc";
                         headtitle = Resources.privebex.toprated + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                     case "featured":
-                        sort_sort = "Featured";
+                        sort_order = "Featured";
                         query_order = "g.added_date desc";
                         featured = 1;                        
                         headtitle = Resources.privebex.featured + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
@@ -114,14 +114,13 @@ namespace DorvaLin.Controllers
             {
                 pagetitle += " - Page: " + pagenumber;
             }
-            AlbumListViewModel model = new AlbumListViewModel();
-            model = new AlbumListViewModel
+            AlbumListViewModel model = new AlbumListViewModel
             {
                 AlbumType = returnAlbumType(type),
                 AlbumTypePath = type,
                 isListStatus = true,
                 isListNav = true,
-                Navigation = prepareFilterLinks("/albums/", sort_sort, sort_date, type),
+                Navigation = prepareFilterLinks("/albums/", sort_order, sort_date, type),
                 QueryOptions = new Cyronex.Entity.AlbumEntity 
                 {
                     type = returnAlbumType(type),
@@ -184,7 +183,7 @@ namespace DorvaLin.Controllers
             // paths
             string defaulturl = Config.GetUrl("albums/" + type + "/category/" + title);
             string paginationurl = Config.GetUrl("albums/" + type + "/category/" + title + "/[p]/");
-            string sort_sort = "Recent";
+            string sort_order = "Recent";
             string sort_date = "All Time";
 
             if (order != null)
@@ -195,19 +194,19 @@ namespace DorvaLin.Controllers
                 switch (order)
                 {
                     case "mostviewed":
-                        sort_sort = "Most Viewed";
+                        sort_order = "Most Viewed";
                         query_order = "v.views desc, g.added_date desc";
                         headtitle = category_name + " " + Resources.privebex.mostviewed + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                     case "toprated":
-                        sort_sort = "Top Rated";
+                        sort_order = "Top Rated";
                         query_order = "v.avg_rating desc, v.views desc";
                         headtitle = category_name + " " + Resources.privebex.toprated + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                     case "featured":
-                        sort_sort = "Featured";
+                        sort_order = "Featured";
                         query_order = "g.added_date desc";
                         featured = 1;
                         headtitle = category_name + " " + Resources.privebex.featured + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
@@ -264,7 +263,7 @@ namespace DorvaLin.Controllers
                 AlbumTypePath = type,
                 isListStatus = true,
                 isListNav = true,
-                Navigation = prepareCategoryFilterLinks("/albums/" + type + "/category/", title, sort_sort, sort_date, type),
+                Navigation = prepareCategoryFilterLinks("/albums/" + type + "/category/", title, sort_order, sort_date, type),
                 QueryOptions = new Cyronex.Entity.AlbumEntity
                 {
                     type = returnAlbumType(type),
@@ -316,17 +315,17 @@ namespace DorvaLin.Controllers
             if (!pagenumber.HasValue)
                 pagenumber = 1;
 
-            string category_title = UtilityBLL.ReplaceHyphinWithSpace(title);
-            string category_name = UtilityBLL.UppercaseFirst(category_title);
+            string tag_title = UtilityBLL.ReplaceHyphinWithSpace(title);
+            string tag_name = UtilityBLL.UppercaseFirst(tag_title);
             string query_order = "g.added_date desc";
             int query_filter = 0;
             int featured = 3;
-            string headtitle = "Filter " + UtilityBLL.UppercaseFirst(type) + " Albums by label " + category_name;
+            string headtitle = "Filter " + UtilityBLL.UppercaseFirst(type) + " Albums by label " + tag_name;
             string pagetitle = headtitle;
             // paths
             string defaulturl = Config.GetUrl("albums/" + type + "/tag/" + title);
             string paginationurl = Config.GetUrl("albums/" + type + "/tag/" + title + "/[p]/");
-            string sort_sort = "Recent";
+            string sort_order = "Recent";
             string sort_date = "All Time";
 
             if (order != null)
@@ -337,22 +336,22 @@ namespace DorvaLin.Controllers
                 switch (order)
                 {
                     case "mostviewed":
-                        sort_sort = "Most Viewed";
+                        sort_order = "Most Viewed";
                         query_order = "v.views desc, g.added_date desc";
-                        headtitle = category_name + " " + Resources.privebex.mostviewed + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
+                        headtitle = tag_name + " " + Resources.privebex.mostviewed + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                     case "toprated":
-                        sort_sort = "Top Rated";
+                        sort_order = "Top Rated";
                         query_order = "v.avg_rating desc, v.views desc";
-                        headtitle = category_name + " " + Resources.privebex.toprated + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
+                        headtitle = tag_name + " " + Resources.privebex.toprated + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                     case "featured":
-                        sort_sort = "Featured";
+                        sort_order = "Featured";
                         query_order = "g.added_date desc";
                         featured = 1;
-                        headtitle = category_name + " " + Resources.privebex.featured + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
+                        headtitle = tag_name + " " + Resources.privebex.featured + " " + UtilityBLL.UppercaseFirst(type) + " " + Resources.privebex.albums;
                         pagetitle = headtitle;
                         break;
                 }
@@ -402,12 +401,12 @@ namespace DorvaLin.Controllers
                 AlbumTypePath = type,
                 isListStatus = true,
                 isListNav = true,
-                Navigation = prepareCategoryFilterLinks("/albums/" + type + "/tag/", title, sort_sort, sort_date, type),
+                Navigation = prepareCategoryFilterLinks("/albums/" + type + "/tag/", title, sort_order, sort_date, type),
                 QueryOptions = new Cyronex.Entity.AlbumEntity
                 {
                     type = returnAlbumType(type),
                     pagenumber = pagenumber.Value,
-                    tags = category_title,
+                    tags = tag_title,
                     term = "",
                     iscache = true,
                     ispublic = true,
@@ -453,8 +452,7 @@ namespace DorvaLin.Controllers
                 pagenumber = 1;
 
             string pagetitle = UtilityBLL.UppercaseFirst(type) + " Albums Archived | " + month + " " + year;
-            AlbumListViewModel model = new AlbumListViewModel();
-            model = new AlbumListViewModel
+            AlbumListViewModel model = new AlbumListViewModel
             {
                 AlbumType = returnAlbumType(type),
                 AlbumTypePath = type,
@@ -550,18 +548,15 @@ namespace DorvaLin.Controllers
                 type = "photos";
 
             string path = "photos/";
-            string typetitle = "Photos";
             string typename = "Photo";
             switch (type)
             {
                 case "videos":
                     path = "videos/";
-                    typetitle = "Videos";
                     typename = "Video";
                     break;
                 case "audio":
                     path = "audio/";
-                    typetitle = "Audio";
                     typename = "Audio";
                     break;
             }
@@ -643,7 +638,7 @@ namespace DorvaLin.Controllers
         /// <returns></returns>
         private AlbumListFilterViewModel prepareFilterLinks(string url, string selectedOrder, string selectedFilter, string type)
         {
-            AlbumListFilterViewModel model = new AlbumListFilterViewModel
+            return new AlbumListFilterViewModel
             {
                 selectedFilter = selectedFilter,
                 selectedOrder = selectedOrder,
@@ -656,11 +651,10 @@ namespace DorvaLin.Controllers
                 filter_date_thisweek_url = url + type + "/added/thisweek",
                 filter_date_today_url = url + type + "/added/today"
             };
-            return model;
         }
         private AlbumListFilterViewModel prepareCategoryFilterLinks(string url, string title, string selectedOrder, string selectedFilter, string type)
         {
-            AlbumListFilterViewModel model = new AlbumListFilterViewModel
+            return new AlbumListFilterViewModel
             {
                 selectedFilter = selectedFilter,
                 selectedOrder = selectedOrder,
@@ -673,7 +667,6 @@ namespace DorvaLin.Controllers
                 filter_date_thisweek_url = url + "filter/" + title + "/thisweek",
                 filter_date_today_url = url + "filter/" + title + "/today"
             };
-            return model;
         }
 
         [HttpPost]
@@ -865,18 +858,18 @@ namespace DorvaLin.Controllers
                 pagesize = 1000
             });
             // list        
-            Dictionary<string, string> alist = new Dictionary<string, string>();
-            alist.Add(Resources.privebex.recentlyadded, "0");
-            alist.Add(Resources.privebex.mostviewed, "1");           
-            alist.Add(Resources.privebex.toprated, "3");          
-            alist.Add(Resources.privebex.featured, "2");
-            model.orderlist = alist;
-            Dictionary<string, string> dlist = new Dictionary<string, string>();
-            dlist.Add(Resources.privebex.alltime, "0");
-            dlist.Add(Resources.privebex.today, "1");
-            dlist.Add(Resources.privebex.thisweek, "2");
-            dlist.Add(Resources.privebex.thismonth, "3");
-            model.datelist = dlist;
+            Dictionary<string, string> orderlist = new Dictionary<string, string>();
+            orderlist.Add(Resources.privebex.recentlyadded, "0");
+            orderlist.Add(Resources.privebex.mostviewed, "1");           
+            orderlist.Add(Resources.privebex.toprated, "3");          
+            orderlist.Add(Resources.privebex.featured, "2");
+            model.orderlist = orderlist;
+            Dictionary<string, string> datelist = new Dictionary<string, string>();
+            datelist.Add(Resources.privebex.alltime, "0");
+            datelist.Add(Resources.privebex.today, "1");
+            datelist.Add(Resources.privebex.thisweek, "2");
+            datelist.Add(Resources.privebex.thismonth, "3");
+            model.datelist = datelist;
             model.date_added = 0;
             model.isFeatured = 3;
             return View(model);

@@ -330,10 +330,10 @@ namespace DorvaLin.Controllers
             {
                 if (pagenumber == null) pagenumber = 1;
                 string title_decoded = UtilityBLL.ReplaceHyphinWithSpace(title);
-                string var_categoryname = UtilityBLL.UppercaseFirst(title_decoded);
+                string var_tagname = UtilityBLL.UppercaseFirst(title_decoded);
                 string var_orderby = "v.date_added desc";
                 int var_datefilter = 0; int var_featured = 3;
-                string var_titletext = Resources.privebex.videos_tag_title.Replace("{TG}", var_categoryname);
+                string var_titletext = Resources.privebex.videos_tag_title.Replace("{TG}", var_tagname);
                 string var_topictext = var_titletext;
                 string var_defaultUrl = Config.GetUrl("audio/tag/" + title); string var_pagination_str = Config.GetUrl("audio/tag/" + title + "/[p]/");
                 string var_navSelectedOrder = "Recent"; string var_navSelectedFilter = "All Time";
@@ -346,14 +346,14 @@ namespace DorvaLin.Controllers
                         case "mostviewed":
                             var_navSelectedOrder = "Most Viewed";
                             var_orderby = "v.views desc, v.date_added desc";
-                            var_titletext = var_categoryname + " " + Resources.privebex.mostviewed + " " + Resources.privebex.videos;
+                            var_titletext = var_tagname + " " + Resources.privebex.mostviewed + " " + Resources.privebex.videos;
                             var_topictext = var_titletext;
                             break;
 
                         case "toprated":
                             var_navSelectedOrder = "Top Rated";
                             var_orderby = "v.avg_rating desc, v.views desc";
-                            var_titletext = var_categoryname + " " + Resources.privebex.toprated + " " + Resources.privebex.videos;
+                            var_titletext = var_tagname + " " + Resources.privebex.toprated + " " + Resources.privebex.videos;
                             var_topictext = var_titletext;
                             break;
 
@@ -361,7 +361,7 @@ namespace DorvaLin.Controllers
                             var_navSelectedOrder = "Featured";
                             var_orderby = "v.date_added desc";
                             var_featured = 1;
-                            var_titletext = var_categoryname + " " + Resources.privebex.featured + " " + Resources.privebex.videos;
+                            var_titletext = var_tagname + " " + Resources.privebex.featured + " " + Resources.privebex.videos;
                             var_topictext = var_titletext;
                             break;
 
@@ -688,7 +688,7 @@ namespace DorvaLin.Controllers
                     }
                 }
                 string orderby = "v.date_added desc";
-                string user = ""; int type = 3;
+                string user = ""; int search_type = 3;
                 string categoryid = null;
                 if (Request.Params["cat"] != null)
                 {
@@ -731,7 +731,7 @@ namespace DorvaLin.Controllers
                 {                        
                         type = MediaType,
                         pagenumber = (int)pagenumber,
-                        searchtype = type,
+                        searchtype = search_type,
                         term = term,
                         datefilter = var_datefilter,
                         categories_str = categoryid,

@@ -14,12 +14,12 @@ namespace DorvaLin.Controllers
         {
            
             CategoryViewModel model = new CategoryViewModel();
-            string tmp_term = UtilityBLL.ReplaceHyphinWithSpace(title);
-            string tmp_term_capital = UtilityBLL.UppercaseFirst(tmp_term);
-            model.title = tmp_term_capital;
-            model.term = tmp_term;
+            string term = UtilityBLL.ReplaceHyphinWithSpace(title);
+            string capitalizedTerm = UtilityBLL.UppercaseFirst(term);
+            model.title = capitalizedTerm;
+            model.term = term;
             model.urlparam = title;
-            ViewBag.title = tmp_term_capital + " | " + Site_Settings.Page_Caption;
+            ViewBag.title = capitalizedTerm + " | " + Site_Settings.Page_Caption;
             return View(model);
         }
     }

@@ -23,7 +23,7 @@ namespace DorvaLin.Controllers
         {
             if (!pagenumber.HasValue) pagenumber = 1;
             
-            string datefilter = "register_date desc";
+            string orderby = "register_date desc";
             int date_filter_option = 0;
             string heading = Resources.privebex.recentlyadded + " "  + Resources.privebex.channels;
             string browser_title = heading;
@@ -41,7 +41,7 @@ namespace DorvaLin.Controllers
                     case "mostviewed":
                         orders = "Most Viewed";
 
-                        datefilter = "views desc, register_date desc";
+                        orderby = "views desc, register_date desc";
                         heading = Resources.privebex.mostviewed + " " + Resources.privebex.channels;
                         browser_title = heading;
                         break;
@@ -97,7 +97,7 @@ namespace DorvaLin.Controllers
                     ispublic = true,
                     pagesize = 18,
                     datefilter = date_filter_option,
-                    order = datefilter
+                    order = orderby
 
                 },
                 ListObject = new ListItems
@@ -165,7 +165,7 @@ namespace DorvaLin.Controllers
                 }
             }
 
-            string datefilter = "register_date desc";
+            string orderby = "register_date desc";
             
             string author = ""; // user name as search criteria
             int select_search_option = 3;
@@ -182,10 +182,10 @@ namespace DorvaLin.Controllers
                 switch (Request.Params["o"])
                 {
                     case "0":
-                        datefilter = "register_date desc";
+                        orderby = "register_date desc";
                         break;
                     case "1":
-                        datefilter = "views desc, register_date desc";
+                        orderby = "views desc, register_date desc";
                         break;
                     
                 }
@@ -207,7 +207,7 @@ namespace DorvaLin.Controllers
                     ispublic = true,
                     datefilter = date_filter_option,
                     pagesize = Site_Settings.QA_Page_Size,
-                    order = datefilter
+                    order = orderby
                 },
                 ListObject = new ListItems
                 {
@@ -326,7 +326,7 @@ namespace DorvaLin.Controllers
 
         private ChannelListFilterViewModel prepareFilterLinks(string url, string selectedOrder, string selectedFilter)
         {
-            ChannelListFilterViewModel filters = new ChannelListFilterViewModel()
+            return new ChannelListFilterViewModel()
             {
                 selectedFilter = selectedFilter,
                 selectedOrder = selectedOrder,
@@ -338,7 +338,6 @@ namespace DorvaLin.Controllers
                 filter_date_today_url = url + "added/today"
 
             };
-            return filters;
         }
 
 

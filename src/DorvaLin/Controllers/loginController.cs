@@ -70,7 +70,7 @@ namespace DorvaLin.Controllers
                 }
 
                 int utype = 0;
-                int readonly2 = 0;
+                int readOnly = 0;
                 var users = UserBLL.Get_Hash_Password(model.UserName);
                 if (users.Count == 0)
                 {
@@ -84,10 +84,10 @@ namespace DorvaLin.Controllers
                     if (!ub.Validate_Member(model.UserName, model.Password, false))
                     {
                         model.Message = Resources.LocalizedStrings.message_06;
-                        return View(model); ;
+                        return View(model);
                     }
                     utype = Convert.ToInt32(UserBLL.Return_Value(model.UserName, "type"));
-                    readonly2 = Convert.ToInt32(UserBLL.Return_Value(model.UserName, "readonly"));
+                    readOnly = Convert.ToInt32(UserBLL.Return_Value(model.UserName, "readonly"));
                 }
                 else
                 {
@@ -96,7 +96,7 @@ namespace DorvaLin.Controllers
                     if (!ispasswordMatched)
                     {
                         model.Message = Resources.LocalizedStrings.message_06;
-                        return View(model); ;
+                        return View(model);
                     }
                     if (users[0].isenabled == 0)
                     {
@@ -104,7 +104,7 @@ namespace DorvaLin.Controllers
                         return View(model);
                     }
                     utype = users[0].type;
-                    readonly2 = users[0].@readonly;
+                    readOnly = users[0].@readonly;
                 }
 
                 string role = "User";
@@ -120,7 +120,7 @@ namespace DorvaLin.Controllers
                         role = "PaidUser";
                         break;
                 }
-                if (utype == 1) { if (readonly2 == 1) role = "ReadOnlyAdmin"; }
+                if (utype == 1) { if (readOnly == 1) role = "ReadOnlyAdmin"; }
                 // write log file for this user ip address if turned on
 
                 if (Cyronex.Settings.Site_Settings.Store_IPAddress)

@@ -24,7 +24,7 @@ namespace DorvaLin.Controllers
 {
     public class signupController : Controller
     {
-          private const string XsrfKey = "valsaria";
+          private const string XsrfKey = "XsrfId";
 
           private IAuthenticationManager AuthenticationManager
           {
@@ -72,7 +72,7 @@ namespace DorvaLin.Controllers
         public ActionResult activate()
         {
 
-            ViewBag.title = "Create Account | " + Site_Settings.Page_Caption; ;
+            ViewBag.title = "Create Account | " + Site_Settings.Page_Caption;
             ActivateAccountViewModel vm = new ActivateAccountViewModel();
 
          
@@ -242,7 +242,7 @@ namespace DorvaLin.Controllers
 
                     if (Config.isRegistrationValidation())
                     {
-                        return Redirect("/signup/accountstatus?user=" + model.UserName ?? "");
+                        return Redirect("/signup/accountstatus?user=" + model.UserName);
 
                     }
                     else
@@ -337,11 +337,10 @@ namespace DorvaLin.Controllers
                 return RedirectToAction("Index", new { Error = "Unable to authenticate with external login." });
             }
 
-            string Email = loginInfo.Email;
-            var claimId = loginInfo.ExternalIdentity;
+            var externalIdentity = loginInfo.ExternalIdentity;
 
             ExternalAuthModelView model = new ExternalAuthModelView();
-            foreach (var claim in claimId.Claims)
+            foreach (var claim in externalIdentity.Claims)
             {
                 model.Issuer = claim.Issuer;
 

@@ -15,13 +15,13 @@ namespace DorvaLin.Controllers
             {
                 CategoryViewModel model = new CategoryViewModel();
                 
-                string replacetext = UtilityBLL.ReplaceHyphinWithSpace(title);
-                string titltee = UtilityBLL.UppercaseFirst(replacetext);
-                model.title = titltee;
-                model.term = replacetext;
+                string term = UtilityBLL.ReplaceHyphinWithSpace(title);
+                string capitalizedTerm = UtilityBLL.UppercaseFirst(term);
+                model.title = capitalizedTerm;
+                model.term = term;
                 model.urlparam = title;
                 
-                ViewBag.title = titltee + " | " + Site_Settings.Page_Caption;
+                ViewBag.title = capitalizedTerm + " | " + Site_Settings.Page_Caption;
 
                 return View(model);
             }

@@ -1579,6 +1579,12 @@ namespace Resources {
             }
         }
         
+        internal static string ipblockedmsg {
+            get {
+                return ResourceManager.GetString("ipblockedmsg", resourceCulture);
+            }
+        }
+        
         internal static string featured {
             get {
                 return ResourceManager.GetString("featured", resourceCulture);

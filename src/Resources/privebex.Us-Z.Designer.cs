@@ -705,12 +705,6 @@ namespace Resources {
             }
         }
 
-        internal static string ipblockedmsg {
-            get {
-                return ResourceManager.GetString("ipblockedmsg", resourceCulture);
-            }
-        }
-
         #endregion
         }
 }
