@@ -25,45 +25,44 @@ namespace DorvaLin.Areas.account.Controllers
                    
             ViewBag.title = Resources.privebex.myaccount;
 
-            DorvaLin.Areas.account.models.AccountViewModel ruleobj = new DorvaLin.Areas.account.models.AccountViewModel();
-            ruleobj.AlertType = AlertTypes.Error;
+            DorvaLin.Areas.account.models.AccountViewModel model = new DorvaLin.Areas.account.models.AccountViewModel();
+            model.AlertType = AlertTypes.Error;
             if (Request.Params["status"] != null)
             {
-                switch (Request.Params["status"].ToString())
+                switch (Request.Params["status"])
                 {
                     case "success":
-                        ruleobj.Message = Resources.privebex.message_myaccount_01;
-                        ruleobj.AlertType = AlertTypes.Success;
+                        model.Message = Resources.privebex.message_myaccount_01;
+                        model.AlertType = AlertTypes.Success;
                         break;
 
                     case "activated":
-                        ruleobj.Message = Resources.privebex.message_myaccount_02;
+                        model.Message = Resources.privebex.message_myaccount_02;
                         break;
                 }
             }
 
-            var email = User.Identity.GetUserName();
             
 
           
 
 
             
-            ruleobj.TopMenuIndex = 6;
-            ruleobj.MainMenuIndex = 0;
+            model.TopMenuIndex = 6;
+            model.MainMenuIndex = 0;
             
                        
                        
             
 
             string path = Server.MapPath(Request.ApplicationPath) + "//scripts//lib//myaccount//";
-            ruleobj.isExist = System.IO.Directory.Exists(path);
+            model.isExist = System.IO.Directory.Exists(path);
 
             
 
             ViewBag.title = Resources.privebex.myaccount;
      
-            return View(ruleobj);
+            return View(model);
         }
 
     }

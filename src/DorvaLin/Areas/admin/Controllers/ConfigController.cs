@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace DorvaLin.Areas.admin.Controllers
 {
-    [EnableCorsAttribute("*", "*", "*")]
+    [EnableCors("*", "*", "*")]
     [MasterEventAuthorization(Roles = "Admin")]
     public class configController : Controller
     {

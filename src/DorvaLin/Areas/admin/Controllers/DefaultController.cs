@@ -24,8 +24,8 @@ namespace DorvaLin.Areas.admin.Controllers
             }
 
 
-            string btpath = Server.MapPath(Request.ApplicationPath) + "//scripts//lib//admin//";
-            model.isExist = System.IO.Directory.Exists(btpath);
+            string path = Server.MapPath(Request.ApplicationPath) + "//scripts//lib//admin//";
+            model.isExist = System.IO.Directory.Exists(path);
 
        
             ViewBag.Title = "Admin Dashboard";

@@ -17,8 +17,8 @@ namespace DorvaLin.Areas.api.Controllers
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             AdEntity m = JsonConvert.DeserializeObject<AdEntity>(jsondata);
 
-            // processing ads BLL
-            ProcessAdsBLL();
+            // add the default ad slots when there are none
+            AddDefaultAds();
             m.order = m.order + " " + m.direction;
             List<AdEntity> lstAds = AdsBLL.Load(m);
             int Count = 0;
@@ -35,12 +35,12 @@ namespace DorvaLin.Areas.api.Controllers
         {
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             List<AdEntity> l = JsonConvert.DeserializeObject<List<AdEntity>>(jsondata);
-            List<AdEntity> lstLink = AdsBLL.Load(l[0]);
-            if (lstLink.Count == 0)
+            List<AdEntity> lstAds = AdsBLL.Load(l[0]);
+            if (lstAds.Count == 0)
                 return Json(new { status = "error", message = "No record found" });
             return Json(new
             {
-                model = lstLink[0],
+                model = lstAds[0],
 
 
             });
@@ -86,7 +86,7 @@ namespace DorvaLin.Areas.api.Controllers
             });
         }
 
-        private void ProcessAdsBLL()
+        private void AddDefaultAds()
         {
           
             // if no ad exists, then populate default values

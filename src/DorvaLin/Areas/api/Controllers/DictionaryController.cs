@@ -19,13 +19,13 @@ namespace DorvaLin.Areas.api.Controllers
             DictionaryEntity m = JsonConvert.DeserializeObject<DictionaryEntity>(jsondata);
             if(!m.order.Contains("asc") && !m.order.Contains("desc"))
             m.order = m.order + " " + m.direction;
-            List<DictionaryEntity> lstLink = DictionaryBLL.Load(m);
+            List<DictionaryEntity> lstDictionary = DictionaryBLL.Load(m);
             int Count = 0;
             if (m.id == 0)
                 Count = DictionaryBLL.Count(m);
             return Json(new
             {
-                lstInfo = lstLink,
+                lstInfo = lstDictionary,
                 totalrows = Count
             });
         }
@@ -34,12 +34,12 @@ namespace DorvaLin.Areas.api.Controllers
         {
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             List<DictionaryEntity> l = JsonConvert.DeserializeObject<List<DictionaryEntity>>(jsondata);
-            List<DictionaryEntity> lstLink = DictionaryBLL.Load(l[0]);
-            if (lstLink.Count == 0)
+            List<DictionaryEntity> lstDictionary = DictionaryBLL.Load(l[0]);
+            if (lstDictionary.Count == 0)
                 return Json(new { status = "error", message = "No record found" });
             return Json(new
             {
-                model = lstLink[0],
+                model = lstDictionary[0],
 
             });
         }

@@ -23,13 +23,13 @@ namespace DorvaLin.Areas.api.Controllers
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             BlockIPEntity m = JsonConvert.DeserializeObject<BlockIPEntity>(jsondata);
             m.order = m.order + " " + m.direction;
-            List<BlockIPEntity> lstLink = BlockIPBLL.Load(m);
+            List<BlockIPEntity> lstIP = BlockIPBLL.Load(m);
             int Count = 0;
             if (m.id == 0)
                 Count = BlockIPBLL.Count(m);
             return Json(new
             {
-                lstInfo = lstLink,
+                lstInfo = lstIP,
                 totalrows = Count
             });
         }
@@ -38,10 +38,10 @@ namespace DorvaLin.Areas.api.Controllers
         {
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             List<BlockIPEntity> l = JsonConvert.DeserializeObject<List<BlockIPEntity>>(jsondata);
-            List<BlockIPEntity> lstLink = BlockIPBLL.Load(l[0]);
+            List<BlockIPEntity> lstIP = BlockIPBLL.Load(l[0]);
             return Json(new
             {
-                model = lstLink[0],
+                model = lstIP[0],
 
             });
         }

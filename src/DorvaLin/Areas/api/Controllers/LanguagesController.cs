@@ -16,13 +16,13 @@ namespace DorvaLin.Areas.api.Controllers
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             LanguageEntity m = JsonConvert.DeserializeObject<LanguageEntity>(jsondata);
             m.order = m.order + " " + m.direction;
-            List<LanguageDataEntity> lstLink = LanguageBLLC.Load(m);
+            List<LanguageDataEntity> lstLanguages = LanguageBLLC.Load(m);
             int Count = 0;
             if (m.languageid == 0)
                 Count = LanguageBLLC.Count(m);
             return Json(new
             {
-                lstInfo = lstLink,
+                lstInfo = lstLanguages,
                 totalrows = Count
             });
         }
@@ -31,10 +31,10 @@ namespace DorvaLin.Areas.api.Controllers
         {
             string jsondata = new StreamReader(Request.InputStream).ReadToEnd();
             List<LanguageEntity> l = JsonConvert.DeserializeObject<List<LanguageEntity>>(jsondata);
-            List<LanguageDataEntity> lstLink = LanguageBLLC.Load(l[0]);
+            List<LanguageDataEntity> lstLanguages = LanguageBLLC.Load(l[0]);
             return Json(new
             {
-                model = lstLink[0],
+                model = lstLanguages[0],
 
             });
         }

@@ -16,18 +16,18 @@ namespace DorvaLin.Areas.api.Controllers
         public ActionResult load()
         {
             string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
-            Cyronex.Entity.AlbumEntity jcategory = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumEntity>(inputString);
+            Cyronex.Entity.AlbumEntity entity = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumEntity>(inputString);
 
-            jcategory.order = jcategory.order + " " + jcategory.direction;
-            List<Cyronex.Entity.AlbumDataEntity> categories = Cyronex.BLL.GalleryBLLC.LoadItems(jcategory);
+            entity.order = entity.order + " " + entity.direction;
+            List<Cyronex.Entity.AlbumDataEntity> albums = Cyronex.BLL.GalleryBLLC.LoadItems(entity);
 
             List<Cyronex.Entity.CategoryDataEntity> stats = new List<Cyronex.Entity.CategoryDataEntity>();
             int count = 0;
 
-            if (jcategory.loadall == false)
+            if (entity.loadall == false)
                 {
 
-                foreach (var iter in categories)
+                foreach (var iter in albums)
                 {
                     iter.customize_date = Cyronex.Utility.UtilityBLL.CustomizeDate(iter.created_at.Value, DateTime.Now);
                     iter.url = Cyronex.Utility.AlbumUrlConfig.PrepareUrl(iter, 0);
@@ -53,29 +53,29 @@ namespace DorvaLin.Areas.api.Controllers
                     }
                 }
 
-                if (jcategory.galleryid == 0)
-                    count = Cyronex.BLL.GalleryBLLC.Count(jcategory);
+                if (entity.galleryid == 0)
+                    count = Cyronex.BLL.GalleryBLLC.Count(entity);
 
-                int mode = 0;
-                switch(jcategory.type)
+                int categoryType = 0;
+                switch(entity.type)
                 {
                     case 0:
-                        mode = 5;
+                        categoryType = 5;
                         break;
                     case 1:
-                        mode = 0;
+                        categoryType = (int)Cyronex.BLL.CategoryBLL.Types.Videos;
                         break;
                     case 2:
-                        mode = 7;
+                        categoryType = (int)Cyronex.BLL.CategoryBLL.Types.Audio;
                         break;
 
                 }
-                if (jcategory.loadstats)
+                if (entity.loadstats)
                 {
                     stats = Cyronex.BLL.CategoryBLL.LoadItems(new Cyronex.Entity.CategoryEntity()
                     {
                         id = 0,
-                        type = mode,
+                        type = categoryType,
                         mode = 0,
                         status = 2,
                         parentid = -1,
@@ -93,7 +93,7 @@ namespace DorvaLin.Areas.api.Controllers
 
             return Json(new
             {
-                categories = categories,
+                categories = albums,
                 count = count,
                 stats = stats
 
@@ -104,13 +104,13 @@ namespace DorvaLin.Areas.api.Controllers
          public ActionResult getinfo()
          {
              string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
-             Cyronex.Entity.AlbumEntity jcategory = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumEntity>(inputString);
+             Cyronex.Entity.AlbumEntity entity = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumEntity>(inputString);
 
-             jcategory.issummary = false;
-             jcategory.isdropdown = false;
-             jcategory.nofilter = true;
+             entity.issummary = false;
+             entity.isdropdown = false;
+             entity.nofilter = true;
 
-             List<Cyronex.Entity.AlbumDataEntity> items = Cyronex.BLL.GalleryBLLC.LoadItems(jcategory);
+             List<Cyronex.Entity.AlbumDataEntity> items = Cyronex.BLL.GalleryBLLC.LoadItems(entity);
              if (items.Count == 0)
                  return Json(new
                  {
@@ -127,7 +127,6 @@ namespace DorvaLin.Areas.api.Controllers
              {
                  if (record.picturename.Contains("http"))
                  {
-                     record.picturename = record.picturename;
                      record.img_url = record.picturename;
                  }
                  else
@@ -184,13 +183,13 @@ namespace DorvaLin.Areas.api.Controllers
          public ActionResult get_sm_info()
          {
              string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
-             Cyronex.Entity.AlbumEntity jcategory = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumEntity>(inputString);
+             Cyronex.Entity.AlbumEntity entity = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumEntity>(inputString);
 
-             jcategory.issummary = false;
-             jcategory.isdropdown = false;
-             jcategory.nofilter = true;
+             entity.issummary = false;
+             entity.isdropdown = false;
+             entity.nofilter = true;
 
-             List<Cyronex.Entity.AlbumDataEntity> items = Cyronex.BLL.GalleryBLLC.LoadItems(jcategory);
+             List<Cyronex.Entity.AlbumDataEntity> items = Cyronex.BLL.GalleryBLLC.LoadItems(entity);
              if (items.Count == 0)
                  return Json(new
                  {
@@ -213,9 +212,9 @@ namespace DorvaLin.Areas.api.Controllers
          public ActionResult authorize_author()
          {
              string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
-             Cyronex.Entity.AlbumDataEntity jcategory = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumDataEntity>(inputString);
+             Cyronex.Entity.AlbumDataEntity entity = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumDataEntity>(inputString);
 
-            bool exists = Cyronex.BLL.GalleryBLLC.Check(jcategory.galleryid, jcategory.username);
+            bool exists = Cyronex.BLL.GalleryBLLC.Check(entity.galleryid, entity.username);
                 return Json(new
                 {
                     status = exists
@@ -353,11 +352,10 @@ namespace DorvaLin.Areas.api.Controllers
               string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
               Cyronex.Entity.AlbumDataEntity data = Newtonsoft.Json.JsonConvert.DeserializeObject<Cyronex.Entity.AlbumDataEntity>(inputString);
 
-              Cyronex.Entity.AlbumDataEntity ifound = data;
              
-               if (ifound.tags != "")
+               if (data.tags != "")
                {
-                   if (!Cyronex.BLL.TagsBLL.Validate_Tags(ifound.tags))
+                   if (!Cyronex.BLL.TagsBLL.Validate_Tags(data.tags))
                    {
                        return Json(new
                        {
@@ -367,7 +365,7 @@ namespace DorvaLin.Areas.api.Controllers
                        });
                    }
                }
-               if (Cyronex.Utility.UtilityBLL.isLongWordExist(ifound.title) || Cyronex.Utility.UtilityBLL.isLongWordExist(ifound.title))
+               if (Cyronex.Utility.UtilityBLL.isLongWordExist(data.title) || Cyronex.Utility.UtilityBLL.isLongWordExist(data.title))
                {
                    return Json(new
                    {
@@ -376,17 +374,17 @@ namespace DorvaLin.Areas.api.Controllers
                    });
                }
 
-              if (ifound.galleryid > 0)
+              if (data.galleryid > 0)
               {
                   Cyronex.Entity.AlbumDataEntity record = new Cyronex.Entity.AlbumDataEntity();
 
-                  record.title = Cyronex.Utility.UtilityBLL.processNull(ifound.title, 0);
-                  record.description = Cyronex.Scripts.UGeneral.SanitizeText(ifound.description, true);
-                  record.tags = Cyronex.Utility.UtilityBLL.processNull(ifound.tags, 0);
-                  record.galleryid = ifound.galleryid;
-                  if (ifound.categories != null)
-                      record.categories = string.Join(",", ifound.categories);
-                  record.privacy = ifound.privacy;
+                  record.title = Cyronex.Utility.UtilityBLL.processNull(data.title, 0);
+                  record.description = Cyronex.Scripts.UGeneral.SanitizeText(data.description, true);
+                  record.tags = Cyronex.Utility.UtilityBLL.processNull(data.tags, 0);
+                  record.galleryid = data.galleryid;
+                  if (data.categories != null)
+                      record.categories = string.Join(",", data.categories);
+                  record.privacy = data.privacy;
                   Cyronex.BLL.GalleryBLLC.Update(record, true);
 
 
@@ -398,39 +396,39 @@ namespace DorvaLin.Areas.api.Controllers
                   if (Cyronex.Settings.Site_Settings.Content_Approval == 0) isapproved = 0;
 
                   string description = "";
-                  if (ifound.description != null)
+                  if (data.description != null)
                   {
-                      description = Cyronex.Utility.UtilityBLL.Process_Content_Text(Cyronex.Scripts.UGeneral.SanitizeText(ifound.description, true));
+                      description = Cyronex.Utility.UtilityBLL.Process_Content_Text(Cyronex.Scripts.UGeneral.SanitizeText(data.description, true));
                       if (description.Length > 2000) description = description.Substring(0, 1999);
                   }
 
 
                   Cyronex.Entity.AlbumDataEntity record = new Cyronex.Entity.AlbumDataEntity();
-                  if (ifound.categories != null)
-                      record.categories = string.Join(",", ifound.categories);
+                  if (data.categories != null)
+                      record.categories = string.Join(",", data.categories);
 
-                  record.username = ifound.username;
-                  if (ifound.title != null)
-                      record.title = ifound.title;
+                  record.username = data.username;
+                  if (data.title != null)
+                      record.title = data.title;
                   record.description = description;
 
-                  if (ifound.tags != null)
-                      record.tags = ifound.tags;
+                  if (data.tags != null)
+                      record.tags = data.tags;
                   record.isdisabled = 1;
                   record.isapproved = Convert.ToByte(isapproved);
-                  record.type = ifound.type;
+                  record.type = data.type;
                   record.mode = 0;
-                  record.privacy = ifound.privacy;
+                  record.privacy = data.privacy;
 
-                  if (ifound.privacy == 2)
+                  if (data.privacy == 2)
                   {
                       string authkey = Guid.NewGuid().ToString();
                       if (authkey.Length > 10) authkey = authkey.Substring(0, 9);
                       record.authkey = authkey;
                   }
-                  record.picturename = ifound.picturename;
+                  record.picturename = data.picturename;
 
-                  ifound = Cyronex.BLL.GalleryBLLC.Add(record, true);
+                  data = Cyronex.BLL.GalleryBLLC.Add(record, true);
               }
 
 
@@ -438,10 +436,10 @@ namespace DorvaLin.Areas.api.Controllers
 
 
               //Process tags, if posted ...
-              if (ifound.tags != "")
+              if (data.tags != "")
               {
                   int type = 0;
-                  switch (ifound.type)
+                  switch (data.type)
                   {
                       case 0:
                           type = 2;
@@ -454,7 +452,7 @@ namespace DorvaLin.Areas.api.Controllers
                           break;
 
                   }
-                  Cyronex.BLL.TagsBLL.Process_Tags(ifound.tags, type, 0);
+                  Cyronex.BLL.TagsBLL.Process_Tags(data.tags, type, 0);
               }
 
 
@@ -462,7 +460,7 @@ namespace DorvaLin.Areas.api.Controllers
               return Json(new
               {
                   status = "success",
-                  item = ifound,
+                  item = data,
                   query = "processed"
 
               });
@@ -483,7 +481,7 @@ namespace DorvaLin.Areas.api.Controllers
                     string username = "";
                     if (Request.Headers["UName"] != null)
                     {
-                        username = Request.Headers["UName"].ToString();
+                        username = Request.Headers["UName"];
                     }
                     if (!IsPlainName(username) || !IsPlainName(rndname) || Array.IndexOf(ImageTypes, Path.GetExtension(rndname).ToLower()) < 0
                         || !Cyronex.Utility.Auth.isOwner(Request.GetOwinContext().Authentication.User, username))
@@ -522,13 +520,12 @@ namespace DorvaLin.Areas.api.Controllers
                      thumbNail.Save(thumb_file_path);
                      thumbNail.Dispose();
 
-                     string message = "";
                      return Json(new
                         {
                             version = "2.0",
                             msg = "OK",
                             filesize = rndname,
-                            message = message,
+                            message = "",
                             ext = ext,
                             file_name = rndname,
                             org_name = name,
@@ -555,7 +552,6 @@ namespace DorvaLin.Areas.api.Controllers
             string inputString = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
             List<Cyronex.Entity.AlbumDataEntity> items = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Cyronex.Entity.AlbumDataEntity>>(inputString);
 
-                string path = Server.MapPath(Request.ApplicationPath);
                 foreach (var iter in items)
                 {
                      if (!Cyronex.Utility.Auth.isOwner(Request.GetOwinContext().Authentication.User, iter.username))

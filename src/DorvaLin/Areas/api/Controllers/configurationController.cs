@@ -21,8 +21,8 @@ namespace DorvaLin.Areas.api.Controllers
 
         public ActionResult load()
         {
-            Cyronex.Entity.ConfigEntity jcategory = new Cyronex.Entity.ConfigEntity();
-            List<Cyronex.Entity.ConfigDataEntity> items = Cyronex.BLL.ConfigurationBLL.Load(jcategory);
+            Cyronex.Entity.ConfigEntity entity = new Cyronex.Entity.ConfigEntity();
+            List<Cyronex.Entity.ConfigDataEntity> items = Cyronex.BLL.ConfigurationBLL.Load(entity);
 
             return Json(new
             {
@@ -36,9 +36,9 @@ namespace DorvaLin.Areas.api.Controllers
 
         public ActionResult load_settings()
         {
-            Cyronex.Entity.ConfigEntity jcategory = new Cyronex.Entity.ConfigEntity();
-            jcategory.type = 2;
-            List<Cyronex.Entity.ConfigDataEntity> items = Cyronex.BLL.ConfigurationBLL.Load(jcategory);
+            Cyronex.Entity.ConfigEntity entity = new Cyronex.Entity.ConfigEntity();
+            entity.type = 2;
+            List<Cyronex.Entity.ConfigDataEntity> items = Cyronex.BLL.ConfigurationBLL.Load(entity);
 
             return Json(new
             {

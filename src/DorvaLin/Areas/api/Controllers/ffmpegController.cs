@@ -48,7 +48,7 @@ namespace DorvaLin.Areas.api.Controllers
                     fileName = UtilityBLL.ReplaceSpaceWithHyphin(fileName) + ext;
                     string uname = "";
                     if (Request.Headers["UName"] != null)
-                        uname = Request.Headers["UName"].ToString();
+                        uname = Request.Headers["UName"];
                     if (HasPathPart(fileName) || HasPathPart(uname) || Array.IndexOf(MediaTypes, ext.ToLower()) < 0)
                     {
                         result["status"] = "Error";
@@ -69,16 +69,14 @@ namespace DorvaLin.Areas.api.Controllers
                         fs.Write(buffer, 0, buffer.Length);
                     }
                     string url = VideoUrlConfig.Source_Video_Url(uname) + "/" + fileName;
-                    string ext2 = Path.GetExtension(fileName);
-                    string fileName2 = ext2 != "" ? fileName.Replace(ext2, "") : fileName;
-                    string elementid = "";
+                    string baseName = ext != "" ? fileName.Replace(ext, "") : fileName;
                     result["fname"] = fileName;
                     result["url"] = url;
                     result["host"] = Config.GetUrl();
-                    result["filetype"] = ext2;
+                    result["filetype"] = ext;
                     result["filename"] = fileName;
-                    result["fileIndex"] = fileName2;
-                    result["eleid"] = elementid;
+                    result["fileIndex"] = baseName;
+                    result["eleid"] = "";
                     return Json(result);
                 }
                 catch (Exception ex)
@@ -105,8 +103,8 @@ namespace DorvaLin.Areas.api.Controllers
         {
             Response.ContentType = "text/plain";
             string data = new System.IO.StreamReader(Request.InputStream).ReadToEnd();
-            List<VideoFiles> _lst = JsonConvert.DeserializeObject<List<VideoFiles>>(data);
-            if (HasPathPart(_lst[0].username))
+            List<VideoFiles> files = JsonConvert.DeserializeObject<List<VideoFiles>>(data);
+            if (HasPathPart(files[0].username))
             {
                 PublishedReport invalid = new PublishedReport()
                 {
@@ -116,9 +114,9 @@ namespace DorvaLin.Areas.api.Controllers
                 };
                 return Json(invalid, JsonRequestBehavior.AllowGet);
             }
-            string _FilePath = VideoUrlConfig.Published_Video_Path(_lst[0].username);
+            string _FilePath = VideoUrlConfig.Published_Video_Path(files[0].username);
             List<VideoLog> _reports = new List<VideoLog>();
-            foreach (var obj in _lst)
+            foreach (var obj in files)
             {
                 if (HasPathPart(obj.filename) || HasPathPart(obj.sfle))
                 {
@@ -133,15 +131,10 @@ namespace DorvaLin.Areas.api.Controllers
                 }
                 else if (System.IO.File.Exists(_FilePath + "/" + obj.filename))
                 {
-                    string _ecode = obj.errorcode;
-                    string _publishedfile = obj.filename;
                     // change published file name with NO original file name
-                    string guid = Guid.NewGuid().ToString().Substring(0, 15) + System.IO.Path.GetExtension(_publishedfile);
-                    System.IO.File.Copy(_FilePath + "/" + obj.filename, _FilePath + "/" + guid);
+                    string newFileName = Guid.NewGuid().ToString().Substring(0, 15) + System.IO.Path.GetExtension(obj.filename);
+                    System.IO.File.Copy(_FilePath + "/" + obj.filename, _FilePath + "/" + newFileName);
                     System.IO.File.Delete(_FilePath + "/" + obj.filename);
-                    string _sourcefile = obj.sfle;
-                    string _videoDuration = obj.duration;
-                    string _videoDurationSec = obj.durationsec;
                     // Delete source file
                     if (System.IO.File.Exists(_FilePath + "/" + obj.sfle))
                     {
@@ -152,7 +145,7 @@ namespace DorvaLin.Areas.api.Controllers
                     {
                         errorcode = obj.errorcode,
                         message = "File processed successfully",
-                        publishedfile = guid,
+                        publishedfile = newFileName,
                         sourcefile = obj.sfle,
                         status = "success"
                     });
@@ -203,7 +196,6 @@ namespace DorvaLin.Areas.api.Controllers
                     if (_SourceFileName != "" && Path.GetExtension(_PublishedFileName ?? "") != "")
                     {
                         MediaHandler mh = new MediaHandler();
-                        string serverpath = Server.MapPath(Request.ApplicationPath);
                         mh.FFMPEGPath = Encoding_Settings.FFMPEGPATH;
                         mh.InputPath = UrlConfig.Upload_Path(_username, "default");
                         mh.OutputPath = UrlConfig.Upload_Path(_username, "flv");
@@ -241,7 +233,7 @@ namespace DorvaLin.Areas.api.Controllers
                     _ProcessId = _request[0].pid;
                     if (_ProcessId != "")
                     {
-                        string isFinished = "0";
+                        string progress = "0";
                         lock (_lst)
                         if (_lst.Count > 0)
                         {
@@ -249,12 +241,12 @@ namespace DorvaLin.Areas.api.Controllers
                             {
                                 if (_lst[j].vinfo.ProcessID == _ProcessId)
                                 {
-                                    isFinished = Math.Round(_lst[j].vinfo.ProcessingCompleted, 2).ToString();
+                                    progress = Math.Round(_lst[j].vinfo.ProcessingCompleted, 2).ToString();
                                 }
                             }
                         }
                         result["encodeoutput"] = "2.0";
-                        result["status"] = isFinished;
+                        result["status"] = progress;
                         return Json(result, JsonRequestBehavior.AllowGet);
                     }
                     break;
@@ -276,7 +268,6 @@ namespace DorvaLin.Areas.api.Controllers
                                         result["fname"] = _lst[j].vinfo.FileName.ToString();
                                         result["dur"] = _lst[j].vinfo.Duration.ToString();
                                         result["dursec"] = _lst[j].vinfo.Duration_Sec.ToString();
-                                        VideoInfo vinfo = _lst[j].vinfo;
                                         _lst.Remove(_lst[j]);
                                         int Filesize = 0;
                                         string _fullPath = UrlConfig.Upload_Path(_username, "flv") + "\\" + _request[0].pf;
@@ -301,7 +292,7 @@ namespace DorvaLin.Areas.api.Controllers
                                             mh.MP4BoxPath = Encoding_Settings.MP4BoxPath;
                                             string parameters = "\"" + UrlConfig.Upload_Path(_username, "flv") + "/" + (_request[0].pf ?? "").Replace("\"", "") + "\"";
                                             string FinalPath = _request[0].sf.Replace(".mp4", "_meta.mp4");
-                                            mh.Parameters = "-isma -hint -add " + parameters ?? "";
+                                            mh.Parameters = "-isma -hint -add " + parameters;
                                             mh.FileName = FinalPath;
                                             mh.InputPath = UrlConfig.Upload_Path(_username, "flv");
                                             mh.Set_MP4_Buffering();
@@ -351,9 +342,9 @@ namespace DorvaLin.Areas.api.Controllers
                                             if (w > 0) mh.Width = w;
                                             int h = Site_Settings.Thumb_Height;
                                             if (h > 0) mh.Height = h;
-                                            VideoInfo vinfo2 = mh.Grab_Thumb();
+                                            VideoInfo thumbInfo = mh.Grab_Thumb();
                                             // if error found
-                                            if (vinfo2.ErrorCode > 0)
+                                            if (thumbInfo.ErrorCode > 0)
                                             {
                                                 result["ecode"] = "1006";
                                                 result["edesc"] = "Grabbing thumbs from video failed";
@@ -371,9 +362,9 @@ namespace DorvaLin.Areas.api.Controllers
                                             {
                                                 mh.InputPath = UrlConfig.Upload_Path(_username, "flv");
                                                 mh.FileName = result["fname"];
-                                                vinfo2 = mh.Grab_Thumb();
+                                                thumbInfo = mh.Grab_Thumb();
                                                 // if error found
-                                                if (vinfo2.ErrorCode > 0)
+                                                if (thumbInfo.ErrorCode > 0)
                                                 {
                                                     result["ecode"] = "1006";
                                                     result["edesc"] = "Grabbing thumbs from video failed";

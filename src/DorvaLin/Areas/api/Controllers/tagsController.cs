@@ -74,7 +74,7 @@ namespace DorvaLin.Areas.api.Controllers
                     }
                     else
                     {
-                        request.tagid = TagsBLL.Add(request.tagname,(int)request.type,request.records,request.term);
+                        request.tagid = TagsBLL.Add(request.tagname,request.type,request.records,request.term);
                     }
                     return Json(new { status = "success",
                                      tagid = request.tagid,

@@ -7,23 +7,23 @@ namespace DorvaLin.Areas.admin.models.videos.youtube
     {
         public static Dictionary<string, string> OrderList()
         {
-            Dictionary<string, string> Reps = new Dictionary<string, string>();
-            Reps.Add(LocalizedStrings.relevance, "Relevance");
-            Reps.Add(LocalizedStrings.viewCount, "ViewCount");
-            Reps.Add(LocalizedStrings.Published, "Date");
-            Reps.Add(LocalizedStrings.title, "Title");
-            Reps.Add(LocalizedStrings.rating, "Rating");
-            return Reps;
+            Dictionary<string, string> list = new Dictionary<string, string>();
+            list.Add(LocalizedStrings.relevance, "Relevance");
+            list.Add(LocalizedStrings.viewCount, "ViewCount");
+            list.Add(LocalizedStrings.Published, "Date");
+            list.Add(LocalizedStrings.title, "Title");
+            list.Add(LocalizedStrings.rating, "Rating");
+            return list;
         }
 
         public static Dictionary<string, string> DateList()
         {
-            Dictionary<string, string> Reps = new Dictionary<string, string>();
-            Reps.Add(LocalizedStrings.alltime, "3");
-            Reps.Add(LocalizedStrings.today, "0");
-            Reps.Add(LocalizedStrings.thisweek, "1");
-            Reps.Add(LocalizedStrings.thismonth, "2");
-            return Reps;
+            Dictionary<string, string> list = new Dictionary<string, string>();
+            list.Add(LocalizedStrings.alltime, "3");
+            list.Add(LocalizedStrings.today, "0");
+            list.Add(LocalizedStrings.thisweek, "1");
+            list.Add(LocalizedStrings.thismonth, "2");
+            return list;
         }
 
         public static Dictionary<string, string> YoutubeCategories()
