@@ -69,7 +69,7 @@ namespace DorvaLin.Areas.api.Controllers
                         fs.Write(buffer, 0, buffer.Length);
                     }
                     string url = VideoUrlConfig.Source_Video_Url(uname) + "/" + fileName;
-                    string baseName = ext != "" ? fileName.Replace(ext, "") : fileName;
+                    string baseName = fileName.Replace(ext, "");
                     result["fname"] = fileName;
                     result["url"] = url;
                     result["host"] = Config.GetUrl();
